@@ -1,0 +1,267 @@
+// Stand-in for the 4x4 HDMI matrix with a video-wall scaler per output, which is a device and
+// can't be had here. It keeps the state that the program's commands set and read back, and
+// answers them as shared/protocol.md lays out: over TCP with the bare payload, over RS232 with a
+// 3-byte header (status, code, payload length) or a single status byte.
+using System;
+using System.Text;
+
+namespace DeviceStandIn
+{
+    public class Device
+    {
+        public const byte SerialOk = 0x03, SerialFail = 0x0E, NetOk = 0xAA, NetFail = 0xEE;
+        public const int DefaultResolution = 12;
+
+        // Input sizes are fixed at start, as the sources plugged into the inputs would be.
+        public readonly int[] InputWidth = { 1920, 1280, 1024, 1920 };
+        public readonly int[] InputHeight = { 1080, 720, 768, 1080 };
+        public readonly string Version = "MA5042 FW V1.03";
+
+        public int[] Route = new int[4];
+        public int[] Resolution = new int[4];
+        public int[] Area = new int[4], SplitH = new int[4], SplitV = new int[4];
+        public int[,] MaskWords = new int[4, 4];
+        public int RotationDirection, RotationMode;
+
+        readonly object stateLock = new object();
+
+        public Device()
+        {
+            FactoryReset();
+        }
+
+        /// <summary>Input 1 to every output, no split, 1080p output, no rotation.</summary>
+        public void FactoryReset()
+        {
+            for (int o = 0; o < 4; o++)
+            {
+                Route[o] = 1;
+                Resolution[o] = DefaultResolution;
+                Area[o] = SplitH[o] = SplitV[o] = 1;
+                for (int m = 0; m < 4; m++) MaskWords[o, m] = 500;
+            }
+            RotationDirection = 1;
+            RotationMode = 0;
+        }
+
+        /// <summary>Reads frames from one link until it closes, answering each.</summary>
+        public void Serve(ILink link)
+        {
+            byte[] frame;
+            while ((frame = ReadFrame(link)) != null)
+            {
+                lock (stateLock)
+                {
+                    Handle(link, frame);
+                }
+            }
+        }
+
+        static byte[] ReadFrame(ILink link)
+        {
+            while (true)
+            {
+                int b = link.ReadByte();
+                if (b < 0) return null;
+                if (b != 0x7A) continue;
+                if (link.ReadByte() != 0xC1 || link.ReadByte() != 0x5F) continue;
+                int len = link.ReadByte();
+                if (len < 0) return null;
+                if (len < 3) continue;
+                byte[] frame = new byte[len + 3];
+                frame[0] = 0x7A; frame[1] = 0xC1; frame[2] = 0x5F; frame[3] = (byte)len;
+                for (int i = 4; i < frame.Length; i++)
+                {
+                    int v = link.ReadByte();
+                    if (v < 0) return null;
+                    frame[i] = (byte)v;
+                }
+                return frame;
+            }
+        }
+
+        public static bool ChecksumOk(byte[] frame)
+        {
+            int sum = 0;
+            for (int i = 3; i < frame.Length - 1; i++) sum += frame[i];
+            return (byte)sum == frame[frame.Length - 1];
+        }
+
+        void Handle(ILink link, byte[] f)
+        {
+            byte code = f[5];
+            // Arguments start at index 6; a short frame reads as zeros, which every check refuses.
+            Func<int, int> arg = i => 6 + i < f.Length - 1 ? f[6 + i] : 0;
+            if (!ChecksumOk(f))
+            {
+                Log(link, "code {0:X2}: bad checksum, refused", code);
+                // Over TCP only the commands that the program reads an acknowledge for get one.
+                if (link.Serial || code == 0x00 || (code == 0x0D && arg(0) == 2)) Ack(link, false, code);
+                return;
+            }
+            switch (code)
+            {
+                case 0x01:
+                    byte[] status = new byte[9];
+                    for (int o = 0; o < 4; o++) { status[o] = (byte)Route[o]; status[4 + o] = (byte)Resolution[o]; }
+                    status[8] = (byte)RotationMode;
+                    Log(link, "status: routing {0} {1} {2} {3}", Route[0], Route[1], Route[2], Route[3]);
+                    // The serial reply carries the rotation direction and a zero after the payload.
+                    Data(link, true, code, status, new byte[] { (byte)RotationDirection, 0 });
+                    break;
+                case 0x00:
+                    SetArea(link, arg(0), arg(1), arg(2), arg(3), f);
+                    break;
+                case 0x06:
+                    SetRouting(link, arg(0), arg(1), arg(2));
+                    break;
+                case 0x0F:
+                    OutputResolution(link, arg(0), arg(1), arg(2));
+                    break;
+                case 0x0B:
+                    InputConfig(link, arg(0));
+                    break;
+                case 0x0C:
+                    VideoWallConfig(link, arg(0));
+                    break;
+                case 0x15:
+                    bool rotateOk = (arg(0) == 1 || arg(0) == 2) && (arg(1) == 0 || arg(1) == 3 || arg(1) == 4);
+                    if (rotateOk) { RotationDirection = arg(0); RotationMode = arg(1); }
+                    Log(link, "rotation {0}, mode {1}: {2}", arg(0) == 1 ? "+90" : "-90", arg(1), rotateOk ? "ok" : "refused");
+                    if (link.Serial) Ack(link, rotateOk, code);
+                    break;
+                case 0x02:
+                    FactoryReset();
+                    Log(link, "factory reset");
+                    Ack(link, true, code);
+                    break;
+                case 0x10:
+                    Log(link, "version: {0}", Version);
+                    Data(link, true, code, Encoding.ASCII.GetBytes(Version), null);
+                    break;
+                default:
+                    Log(link, "code {0:X2}: unknown, refused", code);
+                    Ack(link, false, code);
+                    break;
+            }
+        }
+
+        void SetArea(ILink link, int output, int area, int h, int v, byte[] f)
+        {
+            bool ok = output < 4 && h >= 1 && h <= 4 && v >= 1 && v <= 4 && area >= 1 && area <= h * v && f.Length == 19;
+            if (ok)
+            {
+                Area[output] = area; SplitH[output] = h; SplitV[output] = v;
+                for (int m = 0; m < 4; m++) MaskWords[output, m] = (f[10 + 2 * m] << 8) | f[11 + 2 * m];
+            }
+            Log(link, "output {0}: area {1} of {2}x{3}, masks {4}: {5}", output + 1, area, h, v,
+                f.Length == 19 ? ((f[10] << 8) | f[11]) + "," + ((f[12] << 8) | f[13]) + "," + ((f[14] << 8) | f[15]) + "," + ((f[16] << 8) | f[17]) : "-",
+                ok ? "ok" : "refused");
+            Ack(link, ok, 0x00);
+        }
+
+        void SetRouting(ILink link, int mode, int a, int b)
+        {
+            bool ok;
+            if (mode == 0)
+            {
+                ok = a >= 1 && a <= 4;
+                if (ok) for (int o = 0; o < 4; o++) Route[o] = a;
+                Log(link, "input {0} to all outputs: {1}", a, ok ? "ok" : "refused");
+            }
+            else
+            {
+                ok = mode == 1 && a >= 1 && a <= 4 && b >= 1 && b <= 4;
+                if (ok) Route[a - 1] = b;
+                Log(link, "input {0} to output {1}: {2}", b, a, ok ? "ok" : "refused");
+            }
+            if (link.Serial) Ack(link, ok, 0x06);
+        }
+
+        void OutputResolution(ILink link, int mode, int output, int index)
+        {
+            if (mode == 1)
+            {
+                bool ok = output < 4 && index < 15;
+                if (ok) Resolution[output] = index;
+                Log(link, "output {0} resolution {1}: {2}", output + 1, index, ok ? "ok" : "refused");
+                if (link.Serial) Ack(link, ok, 0x0F);
+                return;
+            }
+            bool read = mode == 0 && output < 4;
+            Log(link, "output {0} resolution read: {1}", output + 1, read ? Resolution[output].ToString() : "refused");
+            Data(link, read, 0x0F, new[] { (byte)(read ? Resolution[output] : 0) }, null);
+        }
+
+        void InputConfig(ILink link, int input)
+        {
+            bool ok = input < 4;
+            byte[] p = new byte[8];
+            if (ok)
+            {
+                p[0] = (byte)(input + 1); p[1] = 1; p[3] = 60;
+                p[4] = (byte)(InputWidth[input] >> 8); p[5] = (byte)InputWidth[input];
+                p[6] = (byte)(InputHeight[input] >> 8); p[7] = (byte)InputHeight[input];
+            }
+            Log(link, "input {0} config: {1}", input + 1, ok ? InputWidth[input] + "x" + InputHeight[input] : "refused");
+            Data(link, ok, 0x0B, p, null);
+        }
+
+        void VideoWallConfig(ILink link, int output)
+        {
+            bool ok = output < 4;
+            byte[] p = new byte[11];
+            if (ok)
+            {
+                p[0] = (byte)Area[output]; p[1] = (byte)SplitH[output]; p[2] = (byte)SplitV[output];
+                for (int m = 0; m < 4; m++) { p[3 + 2 * m] = (byte)(MaskWords[output, m] >> 8); p[4 + 2 * m] = (byte)MaskWords[output, m]; }
+            }
+            Log(link, "output {0} video wall read: {1}", output + 1, ok ? "area " + Area[output] + " of " + SplitH[output] + "x" + SplitV[output] : "refused");
+            Data(link, ok, 0x0C, p, null);
+        }
+
+        /// <summary>One status byte: 0xAA or 0xEE over TCP, 0x03 or 0x0E over RS232.</summary>
+        static void Ack(ILink link, bool ok, byte code)
+        {
+            link.Write(new[] { link.Serial ? (ok ? SerialOk : SerialFail) : (ok ? NetOk : NetFail) });
+        }
+
+        /// <summary>
+        /// A reply with data: over TCP the payload alone, nothing when refused; over RS232 the
+        /// header, then the payload and any serial-only bytes.
+        /// </summary>
+        static void Data(ILink link, bool ok, byte code, byte[] payload, byte[] serialTail)
+        {
+            if (!link.Serial)
+            {
+                if (ok) link.Write(payload);
+                return;
+            }
+            int tail = serialTail == null ? 0 : serialTail.Length;
+            byte[] reply = new byte[3 + (ok ? payload.Length + tail : 0)];
+            reply[0] = ok ? SerialOk : SerialFail;
+            reply[1] = code;
+            reply[2] = (byte)(reply.Length - 3);
+            if (ok)
+            {
+                Array.Copy(payload, 0, reply, 3, payload.Length);
+                if (tail > 0) Array.Copy(serialTail, 0, reply, 3 + payload.Length, tail);
+            }
+            link.Write(reply);
+        }
+
+        static void Log(ILink link, string format, params object[] args)
+        {
+            Console.WriteLine("[" + link.Name + "] " + string.Format(format, args));
+        }
+    }
+
+    /// <summary>One connection to the program: the TCP socket or the pseudo-terminal.</summary>
+    public interface ILink
+    {
+        string Name { get; }
+        bool Serial { get; }
+        int ReadByte();
+        void Write(byte[] data);
+    }
+}
