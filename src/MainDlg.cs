@@ -2025,13 +2025,13 @@ namespace MA5042
 
 
 			// Layout reply: byte 3 is the area, 4 and 5 the split counts, then four big-endian
-			// mask words.
-			SplitHSel.Text = CheckBuffer[3].ToString();
-
-
+			// mask words. The split counts go in first, since SplitHSel_TextChanged resets an
+			// area beyond the count in the boxes to 1.
 			SplitH.Text = CheckBuffer[4].ToString();
 
 			SplitV.Text = CheckBuffer[5].ToString();
+
+			SplitHSel.Text = CheckBuffer[3].ToString();
 
 			VWsetting[TVKick].SelectArea = CheckBuffer[3];
 			VWsetting[TVKick].DH = CheckBuffer[4];
