@@ -22,6 +22,8 @@ namespace DeviceStandIn
         public int[] Area = new int[4], SplitH = new int[4], SplitV = new int[4];
         public int[,] MaskWords = new int[4, 4];
         public int RotationDirection, RotationMode;
+        public byte[][] InputEdid = new byte[4][];
+        public readonly byte[][] DisplayEdid = { Edid.Display(1), Edid.Display(2), Edid.Display(3), Edid.Display(4) };
 
         readonly object stateLock = new object();
 
@@ -39,6 +41,7 @@ namespace DeviceStandIn
                 Resolution[o] = DefaultResolution;
                 Area[o] = SplitH[o] = SplitV[o] = 1;
                 for (int m = 0; m < 4; m++) MaskWords[o, m] = 500;
+                InputEdid[o] = Edid.Preset(1);
             }
             RotationDirection = 1;
             RotationMode = 0;
@@ -139,6 +142,11 @@ namespace DeviceStandIn
                     Log(link, "version: {0}", Version);
                     Data(link, true, code, Encoding.ASCII.GetBytes(Version), null);
                     break;
+                case 0x0D:
+                    if (arg(0) == 1) ReadEdid(link, arg(1));
+                    else if (arg(0) == 2 && arg(1) == 3 && link.Serial) LearnEdidFromFile(link, arg(2));
+                    else LearnEdid(link, arg(0) == 2 ? arg(1) : 0, arg(2), arg(3));
+                    break;
                 default:
                     Log(link, "code {0:X2}: unknown, refused", code);
                     Ack(link, false, code);
@@ -218,6 +226,66 @@ namespace DeviceStandIn
             }
             Log(link, "output {0} video wall read: {1}", output + 1, ok ? "area " + Area[output] + " of " + SplitH[output] + "x" + SplitV[output] : "refused");
             Data(link, ok, 0x0C, p, null);
+        }
+
+        /// <summary>Image 1 to 4 is an input's, 5 to 8 the display's on output 1 to 4.</summary>
+        void ReadEdid(ILink link, int which)
+        {
+            bool ok = which >= 1 && which <= 8;
+            byte[] image = !ok ? null : which <= 4 ? InputEdid[which - 1] : DisplayEdid[which - 5];
+            Log(link, "EDID read {0} {1}: {2}", which <= 4 ? "input" : "output", which <= 4 ? which : which - 4, ok ? "256 bytes" : "refused");
+            // Over TCP, where nothing acknowledges the read, a refused one gets an image of no data.
+            if (!ok && !link.Serial)
+            {
+                image = new byte[256];
+                for (int i = 0; i < 256; i++) image[i] = 0xFF;
+                ok = true;
+            }
+            Data(link, ok, 0x0D, image, null);
+        }
+
+        /// <summary>
+        /// Copies preset 1 to 6 (source 1) or the display EDID of output 1 to 4 (source 2) to input
+        /// 1 to 4, or to every input with 5.
+        /// </summary>
+        void LearnEdid(ILink link, int source, int input, int from)
+        {
+            byte[] image = source == 1 && from >= 1 && from <= 6 ? Edid.Preset(from)
+                : source == 2 && from >= 1 && from <= 4 ? DisplayEdid[from - 1] : null;
+            bool ok = image != null && input >= 1 && input <= 5;
+            for (int i = 0; ok && i < 4; i++)
+            {
+                if (input == 5 || input == i + 1) InputEdid[i] = (byte[])image.Clone();
+            }
+            Log(link, "EDID learn {0} {1} to input {2}: {3}", source == 1 ? "preset" : "display of output", from,
+                input == 5 ? "all" : input.ToString(), ok ? "ok" : "refused");
+            byte result = ok ? NetOk : NetFail;
+            link.Write(link.Serial ? new byte[] { ok ? SerialOk : SerialFail, 0x0D, 1, result } : new[] { result });
+        }
+
+        /// <summary>Takes a 256-byte image one byte per request, as the program answers them.</summary>
+        void LearnEdidFromFile(ILink link, int input)
+        {
+            bool ok = input >= 1 && input <= 4;
+            link.Write(new byte[] { ok ? SerialOk : SerialFail, 0x0D, 0 });
+            if (!ok)
+            {
+                Log(link, "EDID learn file to input {0}: refused", input);
+                return;
+            }
+            byte[] image = new byte[256];
+            for (int i = 0; i < 256; i++)
+            {
+                link.Write(new[] { (byte)i });
+                int b = link.ReadByte();
+                if (b < 0) return;
+                image[i] = (byte)b;
+            }
+            InputEdid[input - 1] = image;
+            int sum = 0;
+            foreach (byte b in image) sum += b;
+            Log(link, "EDID learn file to input {0}: 256 bytes, sum {1:X4}", input, sum);
+            link.Write(new byte[] { SerialOk, 0x0D, 0 });
         }
 
         /// <summary>One status byte: 0xAA or 0xEE over TCP, 0x03 or 0x0E over RS232.</summary>

@@ -145,14 +145,15 @@ namespace MA5042.Tests
             Queue<object> queue = new Queue<object>(answers);
             HashSet<Form> seen = new HashSet<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            Exception failure = null;
             timer.Tick += (s, e) =>
             {
+                seen.RemoveWhere(f => !f.Visible);
                 foreach (Form form in CopyOpenForms())
                 {
                     string kind = form.GetType().FullName;
-                    if (!form.Visible || seen.Contains(form) || form is MainDlg) continue;
-                    if (!kind.Contains("MessageBoxForm") && !kind.Contains("DialogForm") && !form.Modal) continue;
-                    seen.Add(form);
+                    bool box = kind.Contains("MessageBoxForm") || kind.Contains("DialogForm");
+                    if (!form.Visible || form is MainDlg || !(box || form.Modal) || !seen.Add(form)) continue;
                     if (kind.Contains("MessageBoxForm"))
                     {
                         // A message box takes only a DialogResult answer; others are left for the next window.
@@ -177,7 +178,14 @@ namespace MA5042.Tests
                     }
                     else if (answer is Action<Form>)
                     {
-                        ((Action<Form>)answer)(form);
+                        // Run from the dialog's message loop rather than inside this tick, which
+                        // Mono does not fire again until it returns, so that the boxes it opens are answered.
+                        Action<Form> work = (Action<Form>)answer;
+                        form.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            try { work(form); }
+                            catch (Exception ex) { failure = ex; form.Close(); }
+                        }));
                     }
                 }
             };
@@ -191,6 +199,7 @@ namespace MA5042.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failure != null) throw new Exception("in a dialog: " + failure.Message, failure);
             return messages;
         }
 
