@@ -23,6 +23,8 @@ namespace DeviceStandIn
         public int[,] MaskWords = new int[4, 4];
         public int RotationDirection, RotationMode;
         public byte[][] InputEdid = new byte[4][];
+        // The device's own network settings; the stand-in keeps listening on 127.0.0.1 whatever they are.
+        public byte[] Network = new byte[12];
         public readonly byte[][] DisplayEdid = { Edid.Display(1), Edid.Display(2), Edid.Display(3), Edid.Display(4) };
 
         readonly object stateLock = new object();
@@ -43,6 +45,7 @@ namespace DeviceStandIn
                 for (int m = 0; m < 4; m++) MaskWords[o, m] = 500;
                 InputEdid[o] = Edid.Preset(1);
             }
+            new byte[] { 192, 168, 1, 1, 255, 255, 255, 0, 192, 168, 1, 254 }.CopyTo(Network, 0);
             RotationDirection = 1;
             RotationMode = 0;
         }
@@ -97,7 +100,7 @@ namespace DeviceStandIn
             Func<int, int> arg = i => 6 + i < f.Length - 1 ? f[6 + i] : 0;
             if (!ChecksumOk(f))
             {
-                Log(link, "code {0:X2}: bad checksum, refused", code);
+                Log(link, "code {0:X2}: bad checksum, refused: {1}", code, BitConverter.ToString(f));
                 // Over TCP only the commands that the program reads an acknowledge for get one.
                 if (link.Serial || code == 0x00 || (code == 0x0D && arg(0) == 2)) Ack(link, false, code);
                 return;
@@ -146,6 +149,9 @@ namespace DeviceStandIn
                     if (arg(0) == 1) ReadEdid(link, arg(1));
                     else if (arg(0) == 2 && arg(1) == 3 && link.Serial) LearnEdidFromFile(link, arg(2));
                     else LearnEdid(link, arg(0) == 2 ? arg(1) : 0, arg(2), arg(3));
+                    break;
+                case 0x12:
+                    NetworkSettings(link, arg(0), f);
                     break;
                 default:
                     Log(link, "code {0:X2}: unknown, refused", code);
@@ -286,6 +292,35 @@ namespace DeviceStandIn
             foreach (byte b in image) sum += b;
             Log(link, "EDID learn file to input {0}: 256 bytes, sum {1:X4}", input, sum);
             link.Write(new byte[] { SerialOk, 0x0D, 0 });
+        }
+
+        /// <summary>
+        /// [6]=0 reads the address, mask and gateway; [6]=1 sets them from the 12 bytes that follow,
+        /// refusing an address of 0.0.0.0 or a mask whose ones are not contiguous.
+        /// </summary>
+        void NetworkSettings(ILink link, int mode, byte[] f)
+        {
+            if (mode == 0)
+            {
+                Log(link, "network read: {0}", Dotted(Network, 0) + " " + Dotted(Network, 4) + " " + Dotted(Network, 8));
+                Data(link, true, 0x12, (byte[])Network.Clone(), null);
+                return;
+            }
+            bool ok = mode == 1 && f.Length == 20;
+            if (ok)
+            {
+                uint address = (uint)((f[7] << 24) | (f[8] << 16) | (f[9] << 8) | f[10]);
+                uint mask = (uint)((f[11] << 24) | (f[12] << 16) | (f[13] << 8) | f[14]);
+                ok = address != 0 && mask != 0 && ((~mask + 1) & ~mask) == 0;
+                if (ok) Array.Copy(f, 7, Network, 0, 12);
+            }
+            Log(link, "network set {0}: {1}", f.Length == 20 ? Dotted(f, 7) + " " + Dotted(f, 11) + " " + Dotted(f, 15) : "-", ok ? "ok" : "refused");
+            Ack(link, ok, 0x12);
+        }
+
+        static string Dotted(byte[] b, int at)
+        {
+            return b[at] + "." + b[at + 1] + "." + b[at + 2] + "." + b[at + 3];
         }
 
         /// <summary>One status byte: 0xAA or 0xEE over TCP, 0x03 or 0x0E over RS232.</summary>
