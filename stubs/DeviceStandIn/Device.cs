@@ -3,6 +3,8 @@
 // answers them as shared/protocol.md lays out: over TCP with the bare payload, over RS232 with a
 // 3-byte header (status, code, payload length) or a single status byte.
 using System;
+using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace DeviceStandIn
@@ -28,6 +30,12 @@ namespace DeviceStandIn
         public readonly byte[][] DisplayEdid = { Edid.Display(1), Edid.Display(2), Edid.Display(3), Edid.Display(4) };
 
         readonly object stateLock = new object();
+        // The firmware each target took last, by target name.
+        public readonly System.Collections.Generic.Dictionary<string, byte[]> Firmware = new System.Collections.Generic.Dictionary<string, byte[]>();
+        // The framed firmware upload in progress: its target, announced length and next block.
+        MemoryStream upload;
+        int uploadTarget, uploadSeq;
+        long uploadLength;
 
         public Device()
         {
@@ -69,6 +77,8 @@ namespace DeviceStandIn
             {
                 int b = link.ReadByte();
                 if (b < 0) return null;
+                // Outside a frame, a sync byte on RS232 is for the control board's bootloader.
+                if (b == 0x7F && link.Serial) return new byte[] { 0x7F };
                 if (b != 0x7A) continue;
                 if (link.ReadByte() != 0xC1 || link.ReadByte() != 0x5F) continue;
                 int len = link.ReadByte();
@@ -95,6 +105,11 @@ namespace DeviceStandIn
 
         void Handle(ILink link, byte[] f)
         {
+            if (f.Length == 1)
+            {
+                Bootloader(link);
+                return;
+            }
             byte code = f[5];
             // Arguments start at index 6; a short frame reads as zeros, which every check refuses.
             Func<int, int> arg = i => 6 + i < f.Length - 1 ? f[6 + i] : 0;
@@ -152,6 +167,9 @@ namespace DeviceStandIn
                     break;
                 case 0x12:
                     NetworkSettings(link, arg(0), f);
+                    break;
+                case 0x20:
+                    FirmwareUpload(link, arg(0), arg(1), f);
                     break;
                 default:
                     Log(link, "code {0:X2}: unknown, refused", code);
@@ -318,6 +336,109 @@ namespace DeviceStandIn
             Ack(link, ok, 0x12);
         }
 
+        /// <summary>
+        /// A firmware upload in frames to target 1 (the Ethernet module) or 2 (the front panel):
+        /// [7]=0 starts it with the 32-bit length and the file name, [7]=1 carries block number
+        /// and data, [7]=2 ends it with the 32-bit sum of the bytes, which must match what arrived.
+        /// </summary>
+        void FirmwareUpload(ILink link, int target, int phase, byte[] f)
+        {
+            string name = target == 1 ? "Ethernet module" : target == 2 ? "front panel" : "target " + target;
+            int payload = f.Length - 9;
+            bool ok = target == 1 || target == 2;
+            bool current = ok && upload != null && target == uploadTarget;
+            if (ok && phase == 0 && payload >= 4)
+            {
+                uploadTarget = target;
+                uploadLength = Word(f, 8);
+                uploadSeq = 0;
+                upload = new MemoryStream();
+                Log(link, "firmware {0}: start, {1} bytes {2}", name, uploadLength, Encoding.ASCII.GetString(f, 12, payload - 4));
+            }
+            else if (current && phase == 1 && payload > 2 && ((f[8] << 8) | f[9]) == uploadSeq)
+            {
+                upload.Write(f, 10, payload - 2);
+                ok = upload.Length <= uploadLength;
+                Log(link, "firmware {0}: block {1}, {2} bytes: {3}", name, uploadSeq++, payload - 2, ok ? "ok" : "refused");
+            }
+            else if (current && phase == 2 && payload == 4)
+            {
+                byte[] data = upload.ToArray();
+                long sum = data.Sum(b => (long)b) & 0xFFFFFFFF;
+                ok = data.Length == uploadLength && sum == Word(f, 8);
+                Log(link, "firmware {0}: received {1} bytes, checksum {2:X8}: {3}", name, data.Length, sum, ok ? "ok" : "refused");
+                if (ok) Firmware[name] = data;
+                upload = null;
+            }
+            else
+            {
+                ok = false;
+                Log(link, "firmware {0}: step {1} refused", name, phase);
+            }
+            Ack(link, ok, 0x20);
+        }
+
+        /// <summary>
+        /// The control board's bootloader, which a power cycle with the break held starts: it
+        /// acknowledges sync bytes with 0x79, then takes 0x31 and a 32-bit length, blocks of a
+        /// count less one, the bytes and their XOR, and 0x21 with the 32-bit sum; 0x1F refuses.
+        /// Two seconds of silence end it.
+        /// </summary>
+        void Bootloader(ILink link)
+        {
+            const byte Ack = 0x79, Refuse = 0x1F;
+            link.Write(new[] { Ack });
+            byte[] head;
+            while ((head = Read(link, 1)) != null && head[0] == 0x7F) link.Write(new[] { Ack });
+            byte[] length = head != null && head[0] == 0x31 ? Read(link, 4) : null;
+            if (length == null)
+            {
+                Log(link, "control board bootloader: no start");
+                return;
+            }
+            link.Write(new[] { Ack });
+            MemoryStream data = new MemoryStream();
+            while (data.Length < Word(length, 0))
+            {
+                byte[] count = Read(link, 1);
+                byte[] block = count == null ? null : Read(link, count[0] + 2);
+                if (block == null)
+                {
+                    Log(link, "control board bootloader: stopped after {0} bytes", data.Length);
+                    return;
+                }
+                byte check = 0;
+                for (int i = 0; i <= count[0]; i++) check ^= block[i];
+                bool good = check == block[count[0] + 1];
+                if (good) data.Write(block, 0, count[0] + 1);
+                link.Write(new[] { good ? Ack : Refuse });
+            }
+            byte[] end = Read(link, 5);
+            long sum = data.ToArray().Sum(b => (long)b) & 0xFFFFFFFF;
+            bool ok = end != null && end[0] == 0x21 && Word(end, 1) == sum;
+            Log(link, "firmware control board: received {0} bytes, checksum {1:X8}: {2}", data.Length, sum, ok ? "ok" : "refused");
+            if (ok) Firmware["control board"] = data.ToArray();
+            link.Write(new[] { ok ? Ack : Refuse });
+        }
+
+        /// <summary>Count bytes, or null when the link is silent for two seconds.</summary>
+        static byte[] Read(ILink link, int count)
+        {
+            byte[] bytes = new byte[count];
+            for (int i = 0; i < count; i++)
+            {
+                int b = link.ReadByte(2000);
+                if (b < 0) return null;
+                bytes[i] = (byte)b;
+            }
+            return bytes;
+        }
+
+        static long Word(byte[] b, int at)
+        {
+            return ((long)b[at] << 24) | ((long)b[at + 1] << 16) | ((long)b[at + 2] << 8) | b[at + 3];
+        }
+
         static string Dotted(byte[] b, int at)
         {
             return b[at] + "." + b[at + 1] + "." + b[at + 2] + "." + b[at + 3];
@@ -365,6 +486,8 @@ namespace DeviceStandIn
         string Name { get; }
         bool Serial { get; }
         int ReadByte();
+        /// <summary>A byte, or -1 when none comes within the time.</summary>
+        int ReadByte(int timeoutMs);
         void Write(byte[] data);
     }
 }

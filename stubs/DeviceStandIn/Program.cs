@@ -72,6 +72,13 @@ namespace DeviceStandIn
             catch (IOException) { return -1; }
         }
 
+        public int ReadByte(int timeoutMs)
+        {
+            stream.ReadTimeout = timeoutMs;
+            try { return ReadByte(); }
+            finally { stream.ReadTimeout = Timeout.Infinite; }
+        }
+
         public void Write(byte[] data) { stream.Write(data, 0, data.Length); }
     }
 
@@ -97,6 +104,13 @@ namespace DeviceStandIn
         [DllImport("libc", SetLastError = true)] static extern int symlink(string target, string path);
         [DllImport("libc", SetLastError = true)] static extern IntPtr read(int fd, byte[] buf, IntPtr count);
         [DllImport("libc", SetLastError = true)] static extern IntPtr write(int fd, byte[] buf, IntPtr count);
+        [DllImport("libc")] static extern int poll(ref PollFd fds, uint count, int timeout);
+
+        struct PollFd
+        {
+            public int Fd;
+            public short Events, Returned;
+        }
 
         public PtyLink(string portName)
         {
@@ -120,8 +134,15 @@ namespace DeviceStandIn
 
         public int ReadByte()
         {
+            return ReadByte(-1);
+        }
+
+        public int ReadByte(int timeoutMs)
+        {
             while (next == count)
             {
+                PollFd wait = new PollFd { Fd = master, Events = 1 };
+                if (poll(ref wait, 1, timeoutMs) == 0) return -1;
                 count = (int)read(master, buffer, (IntPtr)buffer.Length);
                 next = 0;
                 if (count <= 0)
