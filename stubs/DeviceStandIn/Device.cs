@@ -1,7 +1,8 @@
 // Stand-in for the 4x4 HDMI matrix with a video-wall scaler per output, which is a device and
 // can't be had here. It keeps the state that the program's commands set and read back, and
 // answers them as shared/protocol.md lays out: over TCP with the bare payload, over RS232 with a
-// 3-byte header (status, code, payload length) or a single status byte.
+// 3-byte header (status, code, payload length) or a single status byte. It also takes the network
+// settings (code 0x12) and the firmware uploads (code 0x20, and the control board's bootloader).
 using System;
 using System.IO;
 using System.Linq;

@@ -11,12 +11,9 @@ namespace MA5042.Tests
 {
     public class EdidTests
     {
-        /// <summary>Opens EDID > EDID setting, works the dialog, closes it; returns every message shown.</summary>
         static List<string> InEdidDialog(MainDlg dlg, Action<Form> work, params object[] fileNames)
         {
-            List<object> answers = new List<object> { (Action<Form>)(f => { work(f); f.Close(); }) };
-            answers.AddRange(fileNames);
-            return Answer(() => Menu(dlg, "eDIDSettingToolStripMenuItem"), answers.ToArray());
+            return InDialog(dlg, "eDIDSettingToolStripMenuItem", work, fileNames);
         }
 
         static string Report(Form f)

@@ -11,12 +11,9 @@ namespace MA5042.Tests
     {
         static readonly byte[] Image = Enumerable.Range(0, 9000).Select(i => (byte)(i * 7 + i / 256)).ToArray();
 
-        /// <summary>Opens System > Firmware update, works the dialog, closes it; returns every message shown.</summary>
         static List<string> InFirmwareDialog(MainDlg dlg, Action<FirmwareUpdate> work, params object[] fileNames)
         {
-            List<object> answers = new List<object> { (Action<Form>)(f => { work((FirmwareUpdate)f); f.Close(); }) };
-            answers.AddRange(fileNames);
-            return Answer(() => Menu(dlg, "firmwareUpdateToolStripMenuItem"), answers.ToArray());
+            return InDialog(dlg, "firmwareUpdateToolStripMenuItem", f => work((FirmwareUpdate)f), fileNames);
         }
 
         static string Status(FirmwareUpdate f)
@@ -82,7 +79,7 @@ namespace MA5042.Tests
         [Fact]
         public void AbortEndsTheUploadAndALaterStartWorks()
         {
-            byte[] large = Enumerable.Range(0, 30000).Select(i => (byte)(i % 251)).ToArray();
+            byte[] large = Enumerable.Range(0, 200000).Select(i => (byte)(i % 251)).ToArray();
             string path = TempFile("large.bin", large);
             using (MainDlg dlg = Connect())
             {
@@ -90,7 +87,8 @@ namespace MA5042.Tests
                 InFirmwareDialog(dlg, f =>
                 {
                     Click(f, "button5");
-                    Click(f, "FB_Start");
+                    // Abort follows Start at once, while the worker is still sending.
+                    Call(Get<Button>(f, "FB_Start"), "OnClick", EventArgs.Empty);
                     Click(f, "FB_Abort");
                     Assert.Equal("Front panel update aborted!", Status(f));
                     Assert.False(Device.Firmware.ContainsKey("front panel"));

@@ -10,7 +10,7 @@ namespace MA5042.Tests
     {
         static List<string> InNetworkDialog(MainDlg dlg, Action<Form> work)
         {
-            return Answer(() => Menu(dlg, "settingToolStripMenuItem"), (Action<Form>)(f => { work(f); f.Close(); }));
+            return InDialog(dlg, "settingToolStripMenuItem", work);
         }
 
         static string Shown(Form f, string box)

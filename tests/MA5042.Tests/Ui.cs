@@ -57,6 +57,14 @@ namespace MA5042.Tests
             return dlg;
         }
 
+        /// <summary>Opens a dialog from the menu, works it, closes it; returns every message shown.</summary>
+        public static List<string> InDialog(MainDlg dlg, string menuItem, Action<Form> work, params object[] fileNames)
+        {
+            List<object> answers = new List<object> { (Action<Form>)(f => { work(f); f.Close(); }) };
+            answers.AddRange(fileNames);
+            return Answer(() => Menu(dlg, menuItem), answers.ToArray());
+        }
+
         public static Action<Form> TypeAddress(string address)
         {
             return f =>
