@@ -12,25 +12,34 @@ namespace IPAddressControlLib
         private readonly TextBox[] fields = new TextBox[4];
         private bool autoHeight;
 
+        private readonly Label[] dots = new Label[3];
+
         public IPAddressControl()
         {
-            for (int i = 3; i >= 0; i--)
+            SuspendLayout();
+            for (int i = 0; i < 4; i++)
             {
                 TextBox field = new TextBox();
                 field.BorderStyle = BorderStyle.None;
                 field.TextAlign = HorizontalAlignment.Center;
                 field.MaxLength = 3;
-                field.Dock = DockStyle.Left;
                 field.KeyPress += Field_KeyPress;
                 field.TextChanged += Field_TextChanged;
                 fields[i] = field;
                 Controls.Add(field);
-                if (i > 0)
+                if (i < 3)
                 {
-                    Controls.Add(new Label { Text = ".", AutoSize = false, Width = 6, Dock = DockStyle.Left, TextAlign = ContentAlignment.MiddleCenter });
+                    dots[i] = new Label { Text = ".", AutoSize = false, TextAlign = ContentAlignment.MiddleCenter };
+                    Controls.Add(dots[i]);
                 }
             }
-            Resize += (s, e) => LayoutFields();
+            ResumeLayout(false);
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            LayoutFields();
         }
 
         /// <summary>When false, Tab leaves the control instead of moving between its four fields.</summary>
@@ -81,8 +90,14 @@ namespace IPAddressControlLib
 
         private void LayoutFields()
         {
-            int width = Math.Max(1, (ClientSize.Width - 18) / 4);
-            foreach (TextBox field in fields) field.Width = width;
+            const int dot = 8;
+            int width = Math.Max(1, (ClientSize.Width - 3 * dot) / 4);
+            int top = Math.Max(0, (ClientSize.Height - fields[0].PreferredHeight) / 2);
+            for (int i = 0; i < 4; i++)
+            {
+                fields[i].SetBounds(i * (width + dot), top, width, fields[0].PreferredHeight);
+                if (i < 3) dots[i].SetBounds(i * (width + dot) + width, 0, dot, ClientSize.Height);
+            }
         }
 
         private void Field_KeyPress(object sender, KeyPressEventArgs e)
