@@ -10,9 +10,8 @@ namespace IPAddressControlLib
     public class IPAddressControl : UserControl
     {
         private readonly TextBox[] fields = new TextBox[4];
-        private bool autoHeight;
-
         private readonly Label[] dots = new Label[3];
+        private bool autoHeight;
 
         public IPAddressControl()
         {
