@@ -292,7 +292,7 @@ namespace DeviceStandIn
         void LearnEdidFromFile(ILink link, int input)
         {
             bool ok = input >= 1 && input <= 4;
-            link.Write(new byte[] { ok ? SerialOk : SerialFail, 0x0D, 0 });
+            Data(link, ok, 0x0D, new byte[0], null);
             if (!ok)
             {
                 Log(link, "EDID learn file to input {0}: refused", input);
@@ -307,10 +307,8 @@ namespace DeviceStandIn
                 image[i] = (byte)b;
             }
             InputEdid[input - 1] = image;
-            int sum = 0;
-            foreach (byte b in image) sum += b;
-            Log(link, "EDID learn file to input {0}: 256 bytes, sum {1:X4}", input, sum);
-            link.Write(new byte[] { SerialOk, 0x0D, 0 });
+            Log(link, "EDID learn file to input {0}: 256 bytes, sum {1:X4}", input, Checksum(image));
+            Data(link, true, 0x0D, new byte[0], null);
         }
 
         /// <summary>
@@ -365,7 +363,7 @@ namespace DeviceStandIn
             else if (current && phase == 2 && payload == 4)
             {
                 byte[] data = upload.ToArray();
-                long sum = data.Sum(b => (long)b) & 0xFFFFFFFF;
+                long sum = Checksum(data);
                 ok = data.Length == uploadLength && sum == Word(f, 8);
                 Log(link, "firmware {0}: received {1} bytes, checksum {2:X8}: {3}", name, data.Length, sum, ok ? "ok" : "refused");
                 if (ok) Firmware[name] = data;
@@ -415,7 +413,7 @@ namespace DeviceStandIn
                 link.Write(new[] { good ? Ack : Refuse });
             }
             byte[] end = Read(link, 5);
-            long sum = data.ToArray().Sum(b => (long)b) & 0xFFFFFFFF;
+            long sum = Checksum(data.ToArray());
             bool ok = end != null && end[0] == 0x21 && Word(end, 1) == sum;
             Log(link, "firmware control board: received {0} bytes, checksum {1:X8}: {2}", data.Length, sum, ok ? "ok" : "refused");
             if (ok) Firmware["control board"] = data.ToArray();
@@ -433,6 +431,12 @@ namespace DeviceStandIn
                 bytes[i] = (byte)b;
             }
             return bytes;
+        }
+
+        /// <summary>The 32-bit sum of the bytes.</summary>
+        static long Checksum(byte[] data)
+        {
+            return data.Sum(b => (long)b) & 0xFFFFFFFF;
         }
 
         static long Word(byte[] b, int at)

@@ -128,11 +128,6 @@ namespace MA5042.Tests
             return image.GetPixel(image.Width / 2, image.Height / 2);
         }
 
-        public static Color Colour(Bitmap image)
-        {
-            return image.GetPixel(image.Width / 2, image.Height / 2);
-        }
-
         public static string TempFile(string name, byte[] content = null)
         {
             string path = Path.Combine(Path.GetTempPath(), "ma5042-" + name);
