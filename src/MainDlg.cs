@@ -406,10 +406,10 @@ namespace MA5042
 			RealResolutionH = 1920;
 			RealResolutionV = 1080;
 
-			// Integer division happens before the result is stored in the float: 1920 / 320 = 6
-			// and 1080 / 180 = 6. An input of 1366 wide would give 4, not 4.27.
-			RatioH = (RealResolutionH / ResolutionH);		//x6
-			RatioV = (RealResolutionV / ResolutionV);		//x6
+			// Divided as floats so the fraction stays: 1920 / 320 = 6 and 1080 / 180 = 6, and an
+			// input of 1366 wide gives 4.27.
+			RatioH = ((float)RealResolutionH / ResolutionH);		//x6
+			RatioV = ((float)RealResolutionV / ResolutionV);		//x6
 
 			VWShow[0].X = 0;
 			VWShow[0].Width = 320;
@@ -718,10 +718,10 @@ namespace MA5042
 		s1User[9] = (byte)(DV);
 	
 
-		// Uses 320 and 180 directly instead of ResolutionH and ResolutionV; both give 6 for a
-		// 1920x1080 input.
-		RatioH = (RealResolutionH / 320);
-		RatioV = (RealResolutionV / 180); 
+		// Uses 320 and 180 directly instead of ResolutionH and ResolutionV; both give the same
+		// ratio, with its fraction.
+		RatioH = ((float)RealResolutionH / 320);
+		RatioV = ((float)RealResolutionV / 180); 
 
 		// Any edge out of range aborts before anything is sent. VWsetting keeps the mask values it
 		// already had.
@@ -2072,10 +2072,10 @@ namespace MA5042
 		
 
 
-			// Recomputed from the input resolution just read, with integer division, so later
-			// conversions use this output's routed input.
-			RatioH =  (RealResolutionH / ResolutionH);
-			RatioV =  (RealResolutionV / ResolutionV);
+			// Recomputed from the input resolution just read, so later conversions use this
+			// output's routed input.
+			RatioH =  ((float)RealResolutionH / ResolutionH);
+			RatioV =  ((float)RealResolutionV / ResolutionV);
 
 			 
 
