@@ -2494,6 +2494,7 @@ namespace MA5042
 			PreViewVW(1);
 			PreViewVW(2);
 			PreViewVW(3);
+			VWDefault.Invalidate();
 
 
 
@@ -2630,6 +2631,7 @@ namespace MA5042
 			PreViewVW(1);
 			PreViewVW(2);
 			PreViewVW(3);
+			VWDefault.Invalidate();
 
 
 
@@ -3136,6 +3138,7 @@ namespace MA5042
 			PreViewVW(1);
 			PreViewVW(2);
 			PreViewVW(3);
+			VWDefault.Invalidate();
 		}
 
 		/// <summary>
@@ -3281,6 +3284,7 @@ namespace MA5042
 			PreViewVW(1);
 			PreViewVW(2);
 			PreViewVW(3);
+			VWDefault.Invalidate();
 		}
 
 		private void MSave_Click(object sender, EventArgs e)
