@@ -4001,8 +4001,9 @@ namespace MA5042
 
 
 
-			// The stored mask is changed before the range check, so a rejected move still leaves
-			// the change in VWsetting.
+			// The stored mask is changed before the range check; a move that is refused or not
+			// acknowledged puts it back as it was.
+			VWParameter Before = VWsetting[TV_Num];
 			switch (Direction)
 			{
 				case 0:
@@ -4048,6 +4049,7 @@ namespace MA5042
 			if (MaskLL<0)
 			{
 				MessageBox.Show("Out Of Range");
+				VWsetting[TV_Num] = Before;
 				return;
 			}
 
@@ -4055,6 +4057,7 @@ namespace MA5042
 			if(MaskRR > RealResolutionH)
 			{
 				MessageBox.Show("Out Of Range");
+				VWsetting[TV_Num] = Before;
 				return;
 
 			}
@@ -4063,6 +4066,7 @@ namespace MA5042
 			if(MaskTT<0)
 			{
 				MessageBox.Show("Out Of Range");
+				VWsetting[TV_Num] = Before;
 				return;
 
 			}
@@ -4071,6 +4075,7 @@ namespace MA5042
 			if(MaskBB>RealResolutionV)
 			{
 				MessageBox.Show("Out Of Range");
+				VWsetting[TV_Num] = Before;
 				return;
 
 			}
@@ -4154,6 +4159,7 @@ namespace MA5042
 				}
 				else
 				{
+					VWsetting[TV_Num] = Before;
 					return;
 				}
 
@@ -4208,6 +4214,7 @@ namespace MA5042
 				{
 
 					Cursor.Current = Cursors.Arrow;
+					VWsetting[TV_Num] = Before;
 					return;
 				}
 
@@ -4216,6 +4223,7 @@ namespace MA5042
 		else
 		{
 			Cursor.Current = Cursors.Arrow;
+			VWsetting[TV_Num] = Before;
 	
 		}
 
