@@ -4001,42 +4001,42 @@ namespace MA5042
 
 
 
-			// The stored mask is changed before the range check; a move that is refused or not
-			// acknowledged puts it back as it was.
-			VWParameter Before = VWsetting[TV_Num];
+			// The move is worked out on a copy of the stored layout; VWsetting takes it only when
+			// the device acknowledges, so a refused move leaves it as it was.
+			VWParameter Moved = VWsetting[TV_Num];
 			switch (Direction)
 			{
 				case 0:
 					// Moving left shrinks the right extension and grows the left one, so the width
 					// stays the same: HS drops by 1 while the width is unchanged.
-					VWsetting[TV_Num].MaskR -= 1;
-					VWsetting[TV_Num].MaskL += 1;
+					Moved.MaskR -= 1;
+					Moved.MaskL += 1;
 					break;
 				case 1:
-					VWsetting[TV_Num].MaskR += 1;
-					VWsetting[TV_Num].MaskL -= 1;
+					Moved.MaskR += 1;
+					Moved.MaskL -= 1;
 					break;
 				case 2:
-					VWsetting[TV_Num].MaskT += 1;
-					VWsetting[TV_Num].MaskB -= 1;
+					Moved.MaskT += 1;
+					Moved.MaskB -= 1;
 
 					break;
 				case 3:
-					VWsetting[TV_Num].MaskT -= 1;
-					VWsetting[TV_Num].MaskB += 1;
+					Moved.MaskT -= 1;
+					Moved.MaskB += 1;
 					break;
 				case 4:
-					VWsetting[TV_Num].MaskL -= 1;
+					Moved.MaskL -= 1;
 
 					break;
 				case 5:
-					VWsetting[TV_Num].MaskR -= 1;
+					Moved.MaskR -= 1;
 					break;
 				case 6:
-					VWsetting[TV_Num].MaskT -= 1;
+					Moved.MaskT -= 1;
 					break;
 				case 7:
-					VWsetting[TV_Num].MaskB -= 1;
+					Moved.MaskB -= 1;
 					break;
 			}
 
@@ -4045,37 +4045,33 @@ namespace MA5042
 
 			// Each edge is checked against the input picture. With MaskL = 1 at the left screen
 			// edge, HS is -1 and the move is rejected.
-			MaskLL = (int)(OriginalX * RatioH) - VWsetting[TV_Num].MaskL;
+			MaskLL = (int)(OriginalX * RatioH) - Moved.MaskL;
 			if (MaskLL<0)
 			{
 				MessageBox.Show("Out Of Range");
-				VWsetting[TV_Num] = Before;
 				return;
 			}
 
-			MaskRR = (int)(SelectRect.Right * RatioH) + VWsetting[TV_Num].MaskR;
+			MaskRR = (int)(SelectRect.Right * RatioH) + Moved.MaskR;
 			if(MaskRR > RealResolutionH)
 			{
 				MessageBox.Show("Out Of Range");
-				VWsetting[TV_Num] = Before;
 				return;
 
 			}
 
-			MaskTT = (int)(OriginalY * RatioV) - VWsetting[TV_Num].MaskT;
+			MaskTT = (int)(OriginalY * RatioV) - Moved.MaskT;
 			if(MaskTT<0)
 			{
 				MessageBox.Show("Out Of Range");
-				VWsetting[TV_Num] = Before;
 				return;
 
 			}
 
-			MaskBB = (int)(SelectRect.Bottom * RatioV) + VWsetting[TV_Num].MaskB;
+			MaskBB = (int)(SelectRect.Bottom * RatioV) + Moved.MaskB;
 			if(MaskBB>RealResolutionV)
 			{
 				MessageBox.Show("Out Of Range");
-				VWsetting[TV_Num] = Before;
 				return;
 
 			}
@@ -4083,22 +4079,22 @@ namespace MA5042
 
 
 			// Same 500-offset encoding as UpdateSettingFromFile; a MaskR of -3 sends 497.
-			MaskValue = (Int16)(500 - VWsetting[TV_Num].MaskL);
+			MaskValue = (Int16)(500 - Moved.MaskL);
 			s1User[10] = (Byte)(MaskValue >> 8);
 			s1User[11] = (Byte)(MaskValue & 0xFF);
 
 
-			MaskValue = (Int16)(500 + VWsetting[TV_Num].MaskR);
+			MaskValue = (Int16)(500 + Moved.MaskR);
 			s1User[12] = (Byte)(MaskValue >> 8);
 			s1User[13] = (Byte)(MaskValue & 0xFF);
 
 
-			MaskValue = (Int16)(500 - VWsetting[TV_Num].MaskT);
+			MaskValue = (Int16)(500 - Moved.MaskT);
 			s1User[14] = (Byte)(MaskValue >> 8);
 			s1User[15] = (Byte)(MaskValue & 0xFF);
 
 
-			MaskValue = (Int16)(500 + VWsetting[TV_Num].MaskB);
+			MaskValue = (Int16)(500 + Moved.MaskB);
 			s1User[16] = (Byte)(MaskValue >> 8);
 			s1User[17] = (Byte)(MaskValue & 0xFF);
 
@@ -4135,6 +4131,7 @@ namespace MA5042
 					SelectAreaVS.Text = MaskTT.ToString();
 					SelectAreaV.Text = (MaskBB - MaskTT).ToString() ;
 
+					VWsetting[TV_Num] = Moved;
 					VWsetting[TV_Num].DH = DH;
 					VWsetting[TV_Num].DV = DV;
 					VWsetting[TV_Num].SelectArea = FTSelectArea;
@@ -4159,7 +4156,6 @@ namespace MA5042
 				}
 				else
 				{
-					VWsetting[TV_Num] = Before;
 					return;
 				}
 
@@ -4189,6 +4185,7 @@ namespace MA5042
 					SelectAreaVS.Text = MaskTT.ToString();
 					SelectAreaV.Text = (MaskBB - MaskTT).ToString() ;
 
+					VWsetting[TV_Num] = Moved;
 					VWsetting[TV_Num].DH = DH;
 					VWsetting[TV_Num].DV = DV;
 					VWsetting[TV_Num].SelectArea = FTSelectArea;
@@ -4214,7 +4211,6 @@ namespace MA5042
 				{
 
 					Cursor.Current = Cursors.Arrow;
-					VWsetting[TV_Num] = Before;
 					return;
 				}
 
@@ -4223,7 +4219,6 @@ namespace MA5042
 		else
 		{
 			Cursor.Current = Cursors.Arrow;
-			VWsetting[TV_Num] = Before;
 	
 		}
 
