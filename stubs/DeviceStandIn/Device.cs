@@ -25,6 +25,8 @@ namespace DeviceStandIn
         public int[] Area = new int[4], SplitH = new int[4], SplitV = new int[4];
         public int[,] MaskWords = new int[4, 4];
         public int RotationDirection, RotationMode;
+        // Set by a test: the device takes every command and answers none, as one that has lost power.
+        public bool Silent;
         public byte[][] InputEdid = new byte[4][];
         // The device's own network settings; the stand-in keeps listening on 127.0.0.1 whatever they are.
         public byte[] Network = new byte[12];
@@ -65,6 +67,7 @@ namespace DeviceStandIn
             byte[] frame;
             while ((frame = ReadFrame(link)) != null)
             {
+                if (Silent) continue;
                 lock (stateLock)
                 {
                     Handle(link, frame);

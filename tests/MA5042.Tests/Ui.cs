@@ -33,6 +33,7 @@ namespace MA5042.Tests
         public static MainDlg Open(Action setup = null)
         {
             Device.FactoryReset();
+            Device.Silent = false;
             if (setup != null) setup();
             MainDlg dlg = new MainDlg();
             dlg.Show();
