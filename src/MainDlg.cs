@@ -118,10 +118,9 @@ namespace MA5042
 			{
                 if (Net_RS232)  //Ethernet
                 { 
-                    m_NetFunc = new TcpClient();
-
                     if (NetIsOpen == false)
                     {
+                        m_NetFunc = new TcpClient();
 
                         try
                         {
@@ -210,6 +209,12 @@ namespace MA5042
                         catch
                         {
                             Cursor.Current = Cursors.Arrow;
+
+                            // A failed connect, write or read closes the client and marks the
+                            // link down, so the next click connects again.
+                            NetIsOpen = false;
+                            Global.DeviceOn = false;
+                            m_NetFunc.Close();
 
                             pictureBox1.Image = MA5042.Properties.Resources.Connect_D;
                             pictureBox1.Refresh();
@@ -603,9 +608,8 @@ namespace MA5042
 				m = int.Parse(SplitH.Text) * int.Parse(SplitV.Text);
 				n = int.Parse(SplitHSel.Text);
 
-				// Zero is not rejected here; only negative values and values above the area count
-				// are.
-				if (n<0 | n> m)
+				// Areas are numbered from 1, so zero is rejected as well.
+				if (n<1 | n> m)
 				{
 					SplitHSel.Text = "1";
 				}
@@ -1216,6 +1220,10 @@ namespace MA5042
 	}
 
 
+		// The font of the output numbers on the previews and the overview, made once rather than
+		// on every paint.
+		readonly Font NumberFont = new Font("Calibri", 30);
+
 		//VW1 ->Num 0
 		private void VW1_Paint(object sender, PaintEventArgs e)
 		{
@@ -1257,7 +1265,7 @@ namespace MA5042
 					g1.DrawRectangle(White,AutoFitRect);
 
 
-					g1.DrawString("1", new Font("Calibri", 30), S1, new PointF(0, 0));
+					g1.DrawString("1", NumberFont, S1, new PointF(0, 0));
 
 					SmurfBlue.Dispose();
 					White.Dispose(); 
@@ -1311,33 +1319,39 @@ namespace MA5042
 			// 2-pixel border as the preview boxes.
 			g.DrawImage(Global.DefaultImage, new Rectangle(2,2,320,180), new Rectangle(VWShow[TV_Num].Left + 2,VWShow[TV_Num].Top + 2,VWShow[TV_Num].Width,VWShow[TV_Num].Height)
 				,GraphicsUnit.Pixel);
+			g.Dispose();
 
-
+			// The bitmap that BM replaces is released once the box shows BM.
+			Image Replaced;
 
 			switch( TV_Num)
 			{
 				case 0:
 
-
+					Replaced = VW1.Image;
 					VW1.Image =  BM;
 
 					break;
 				case 1:
 
+					Replaced = VW2.Image;
 					VW2.Image =  BM;
 
 					break;
 
 				case 2:
 
+					Replaced = VW3.Image;
 					VW3.Image = BM;
 					break;
 
 				// Every index above 2 goes to preview 4.
 				default: 
+					Replaced = VW4.Image;
 					VW4.Image =BM;
 					break;
 			}
+			if (Replaced != null) Replaced.Dispose();
 
 			#endregion
 
@@ -1495,7 +1509,7 @@ namespace MA5042
 
 					g1.DrawRectangle(White,AutoFitRect);
 
-					g1.DrawString("2", new Font("Calibri", 30), S1, new PointF(0, 0));
+					g1.DrawString("2", NumberFont, S1, new PointF(0, 0));
 
 					SmurfBlue.Dispose();
 					White.Dispose();
@@ -1541,7 +1555,7 @@ namespace MA5042
 
 					g1.DrawRectangle(White,AutoFitRect);
 
-					g1.DrawString("3", new Font("Calibri", 30), S1, new PointF(0, 0));
+					g1.DrawString("3", NumberFont, S1, new PointF(0, 0));
 
 					SmurfBlue.Dispose();
 					White.Dispose();
@@ -1585,7 +1599,7 @@ namespace MA5042
 
 					g1.DrawRectangle(White,AutoFitRect);
 
-					g1.DrawString("4", new Font("Calibri", 30), S1, new PointF(0, 0));
+					g1.DrawString("4", NumberFont, S1, new PointF(0, 0));
 
 					SmurfBlue.Dispose();
 					White.Dispose(); 
@@ -1653,19 +1667,19 @@ namespace MA5042
 			switch(TVindex)
 			{
 				case 0:
-					g.DrawString((TVindex + 1).ToString(), new Font("Calibri", 30), TVNum, new PointF(VWShow[TVindex].Left,VWShow[TVindex].Top));
+					g.DrawString((TVindex + 1).ToString(), NumberFont, TVNum, new PointF(VWShow[TVindex].Left,VWShow[TVindex].Top));
 					break;
 				case 1:
 				
                     // The offsets of 35 and 45 pull the 30-point number back inside the right and
                     // bottom edges.
-                    g.DrawString((TVindex + 1).ToString(), new Font("Calibri", 30), TVNum, new PointF(VWShow[TVindex].Right - 35, VWShow[TVindex].Top));
+                    g.DrawString((TVindex + 1).ToString(), NumberFont, TVNum, new PointF(VWShow[TVindex].Right - 35, VWShow[TVindex].Top));
 					break;
 				case 2:
-					g.DrawString((TVindex + 1).ToString(), new Font("Calibri", 30), TVNum, new PointF(VWShow[TVindex].Left,VWShow[TVindex].Bottom - 45));
+					g.DrawString((TVindex + 1).ToString(), NumberFont, TVNum, new PointF(VWShow[TVindex].Left,VWShow[TVindex].Bottom - 45));
 					break;
 				case 3:
-					g.DrawString((TVindex + 1).ToString(), new Font("Calibri", 30), TVNum, new PointF(VWShow[TVindex].Right - 35, VWShow[TVindex].Bottom-45));
+					g.DrawString((TVindex + 1).ToString(), NumberFont, TVNum, new PointF(VWShow[TVindex].Right - 35, VWShow[TVindex].Bottom-45));
 					break;
 
 
@@ -3458,6 +3472,10 @@ namespace MA5042
 			VWsetting[0].DH = 1;
 			VWsetting[0].DV=1;
 			VWsetting[0].SelectArea=1;
+			VWsetting[0].MaskL=0;
+			VWsetting[0].MaskR=0;
+			VWsetting[0].MaskT=0;
+			VWsetting[0].MaskB=0;
 			VWsetting[0].HS=0;
 			VWsetting[0].VS=0;
 			VWsetting[0].Width=1920;
@@ -3487,7 +3505,7 @@ namespace MA5042
 			{
 
 				DefaultReset.Image = MA5042.Properties.Resources.DR_D;
-				EDIDControl.Refresh();
+				DefaultReset.Refresh();
 
 
 				Byte[] System_Reset = new Byte[7]{ 0x7A, 0xC1, 0x5F, 0x04, 0x02, 0x02, 0x08};
@@ -3529,7 +3547,7 @@ namespace MA5042
 
 
 				DefaultReset.Image = MA5042.Properties.Resources.DR;
-				EDIDControl.Refresh();
+				DefaultReset.Refresh();
 			}
 			else
 			{
@@ -4521,8 +4539,8 @@ namespace MA5042
         }
 
 		/// <summary>
-		/// Loads a layout saved by "Save as" into VWsetting only. It then switches Apply to file
-		/// mode, which is what sends the layout to the device.
+		/// Loads a layout saved by "Save as" into VWsetting only. When the whole file reads, it then
+		/// switches Apply to file mode, which is what sends the layout to the device.
 		/// </summary>
 		private void loadToolStripMenuItem_Click(object sender, EventArgs e)
 		{
@@ -4605,6 +4623,7 @@ namespace MA5042
                             if (ReadLine > 7)
                             {
                                 MessageBox.Show("File is not correct!");
+                                return;
                             }
 
 
@@ -4617,7 +4636,9 @@ namespace MA5042
 
                         }
 
-
+						// Only a file read whole switches Apply to file mode.
+						FileSet.Checked = true;
+						UserSet.Checked = false;
 
 
 
@@ -4632,8 +4653,6 @@ namespace MA5042
 					finally
 					{
 
-						FileSet.Checked = true;
-						UserSet.Checked = false;
 
 
 						parameter_file.Close();
