@@ -723,12 +723,16 @@ System.ComponentModel.IContainer components;
         if(result ==DialogResult.OK) 
         {
             byte[] newEDID;
-            using(FileStream fs=new FileStream(openEDIDFile.FileName,FileMode.Open))
+            using(FileStream fs=new FileStream(openEDIDFile.FileName,FileMode.Open,FileAccess.Read))
             {
-                // Files of any other size are ignored without a message, and the button colour is
-                // left unchanged.
+                // A file of any other size is refused with a message.
                 if (fs.Length != 256)
+                {
+                    MessageBox.Show("File is not correct!");
+                    LoadEDID.BackColor=Color.Azure;
+                    LoadEDID.ForeColor=Color.Black;
                     return;
+                }
                 BinaryReader br = new BinaryReader(fs);
                 newEDID=new byte[256];
                 newEDID=br.ReadBytes(256);
@@ -764,19 +768,36 @@ System.ComponentModel.IContainer components;
                     // A complete three-byte reply with a first byte other than 3 is treated as a
                     // rejection.
                     if (((num == 3) && (BreadCrumb[0] != 0x03)))
+                    {
+                        MessageBox.Show("Fail!");
+                        this.EDIDProgress.Value = 0;
+                        this.LoadEDID.BackColor = Color.Azure;
+                        this.LoadEDID.ForeColor = Color.Black;
                         return;
+                    }
                 }
                 // The device asks for each byte by sending one byte; on a read that is not exactly
                 // 1 byte the index is stepped back so the same byte is sent after the next
-                // request.
+                // request. Ten such reads in a row (a closed port, or a device silent for about
+                // five seconds) end the load as failed.
+                int Misses = 0;
                 for (int i = 0; i < 0x100; i++)
                 {
                     if (this.RS232Read(BreadCrumb, 1) != 1)
                     {
+                        if (++Misses == 10)
+                        {
+                            MessageBox.Show("Fail!");
+                            this.EDIDProgress.Value = 0;
+                            this.LoadEDID.BackColor = Color.Azure;
+                            this.LoadEDID.ForeColor = Color.Black;
+                            return;
+                        }
                         i--;
                     }
                     else
                     {
+                        Misses = 0;
                         this.serialPort1.Write(newEDID, i, 1);
                         this.EDIDProgress.Value = ++Counter;
                     }
@@ -859,11 +880,19 @@ System.ComponentModel.IContainer components;
             
                 ReadLength = 0;
                 count = 0;
-                // Keeps reading until all 256 bytes arrive; ReadData returns 0 on error, and then
-                // this loop does not end.
+                // Keeps reading until all 256 bytes arrive; ReadData returns 0 on an error, a
+                // timeout or a closed connection, and then the view fails.
                 while (count < 256)
                 {
                     ReadLength = ReadData(data, count, 256 - count);
+                    if (ReadLength == 0)
+                    {
+                        MessageBox.Show("Fail!");
+                        EDIDProgress.Value = 0;
+                        ViewSubmit.BackColor = Color.Azure;
+                        ViewSubmit.ForeColor = Color.Black;
+                        return;
+                    }
                     count += ReadLength;
                     EDIDProgress.Value = count;
                 }
@@ -904,10 +933,15 @@ System.ComponentModel.IContainer components;
         DialogResult result=openEDIDFile.ShowDialog();
         if(result ==DialogResult.OK) 
         {
-            using(FileStream fs=new FileStream(openEDIDFile.FileName,FileMode.Open))
+            using(FileStream fs=new FileStream(openEDIDFile.FileName,FileMode.Open,FileAccess.Read))
             {
                 if(fs.Length!=256)
+                {
+                    MessageBox.Show("File is not correct!");
+                    ViewSubmit.BackColor=Color.Azure;
+                    ViewSubmit.ForeColor=Color.Black;
                     return;
+                }
                 BinaryReader br=new BinaryReader(fs);
                 data=new byte[256];
                 data=br.ReadBytes(256);
@@ -1436,10 +1470,10 @@ System.ComponentModel.IContainer components;
                                 result+=("2880x480i@59.94(60)Hz\r\n");
                                 break;
                                 case 12:
-                                result+=("2880x480p@59.94(60)Hz\r\n");
+                                result+=("2880x240p@59.94(60)Hz\r\n");
                                 break;
                                 case 13:
-                                result+=("2880x480p@59.94(60)Hz\r\n");
+                                result+=("2880x240p@59.94(60)Hz\r\n");
                                 break;
                                 case 14:
                                 result+=("1440x480p@59.94(60)Hz\r\n");

@@ -64,9 +64,14 @@ namespace MA5042.Tests
                     Assert.Contains("Monitor name : WALL TV 2", Report(f));
                     Assert.Contains("Manufacturer ID: LGD", Report(f));
 
+                    // A device that sends no image ends the view as failed.
+                    Device.Silent = true;
+                    Click(f, "ViewSubmit");
+                    Device.Silent = false;
+
                     Click(f, "LoadEDID");
                 });
-                Assert.Equal(new[] { "Complete", "Complete!", "Please use serial port !" }, messages);
+                Assert.Equal(new[] { "Complete", "Complete!", "Fail!", "Please use serial port !" }, messages);
             }
         }
 
@@ -76,6 +81,8 @@ namespace MA5042.Tests
             byte[] image = Edid.Display(3);
             string path = TempFile("learn.bin", image);
             string wrongSize = TempFile("wrong.bin", new byte[128]);
+            // Another program holds the image open for reading.
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             using (MainDlg dlg = Connect())
             {
                 List<string> messages = InEdidDialog(dlg, f =>
@@ -84,8 +91,13 @@ namespace MA5042.Tests
                     Click(f, "LoadEDID");
                     Assert.Equal(image, Device.InputEdid[3]);
                     Click(f, "LoadEDID");
-                }, path, wrongSize);
-                Assert.Equal(new[] { "Completed!" }, messages);
+
+                    // A device that stops asking for bytes ends the load as failed.
+                    Device.Silent = true;
+                    Click(f, "LoadEDID");
+                    Device.Silent = false;
+                }, path, wrongSize, path);
+                Assert.Equal(new[] { "Completed!", "File is not correct!", "Fail!" }, messages);
                 Assert.Equal(image, Device.InputEdid[3]);
             }
         }
