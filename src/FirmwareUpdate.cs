@@ -456,7 +456,7 @@ namespace MA5042
             DialogResult DlgResult = this.OpenFWFile.ShowDialog();
             if (DlgResult == DialogResult.OK)
             {
-                using (FileStream fs = new FileStream(OpenFWFile.FileName, FileMode.Open))
+                using (FileStream fs = new FileStream(OpenFWFile.FileName, FileMode.Open, FileAccess.Read))
                 {
                     this.FWFileSize.Text = fs.Length.ToString();
                     this.FilePath_L.Text = OpenFWFile.FileName;
@@ -648,8 +648,11 @@ namespace MA5042
                 MessageBox.Show("Load firmware file first.");
                 return;
             }
+            // While a worker runs, a click does nothing, so the buffer it sends stays as it is.
+            if (m_bTheadIsOn)
+                return;
             //读取整个文件，并写到Buffer中
-            using (FileStream fs = new FileStream(this.FilePath_L.Text, FileMode.Open))
+            using (FileStream fs = new FileStream(this.FilePath_L.Text, FileMode.Open, FileAccess.Read))
             {
                 // The whole file is loaded into m_pBuf and m_Len. All three upload paths share
                 // these fields, and the worker reads them through its reference to this form.
@@ -663,8 +666,7 @@ namespace MA5042
                 m_pBuf = read.ReadBytes((int)m_Len);
                 fs.Close();
             }
-            // Only one worker is started while m_bTheadIsOn is set. Further clicks reload the
-            // buffer but start no new thread.
+            // Only one worker is started while m_bTheadIsOn is set.
             if (!m_bTheadIsOn)
             {
                 m_bTheadIsOn = true;
@@ -693,7 +695,7 @@ namespace MA5042
             DialogResult DlgResult = this.OpenFWFile.ShowDialog();
             if (DlgResult == DialogResult.OK)
             {
-                using (FileStream fs = new FileStream(OpenFWFile.FileName, FileMode.Open))
+                using (FileStream fs = new FileStream(OpenFWFile.FileName, FileMode.Open, FileAccess.Read))
                 {
                     FWFileSize2.Text = fs.Length.ToString();
                     // Only the file name without its directory is kept, and the length is stored
@@ -717,7 +719,9 @@ namespace MA5042
                 MessageBox.Show("Load firmware file first.");
                 return;
             }
-            using (FileStream fs = new FileStream(NetFilePath_L.Text, FileMode.Open))
+            if (m_bTheadIsOn)
+                return;
+            using (FileStream fs = new FileStream(NetFilePath_L.Text, FileMode.Open, FileAccess.Read))
             {
                 m_Len = fs.Length;
                 if (m_pBuf != null)
@@ -761,7 +765,7 @@ namespace MA5042
             DialogResult DlgResult = this.OpenFWFile.ShowDialog();
             if (DlgResult == DialogResult.OK)
             {
-                using (FileStream fs = new FileStream(OpenFWFile.FileName, FileMode.Open))
+                using (FileStream fs = new FileStream(OpenFWFile.FileName, FileMode.Open, FileAccess.Read))
                 {
                     FWFileSize3.Text = fs.Length.ToString();
                     FBFilePath_L.Text = OpenFWFile.FileName;
@@ -781,7 +785,9 @@ namespace MA5042
                 MessageBox.Show("Load firmware file first.");
                 return;
             }
-            using (FileStream fs = new FileStream(FBFilePath_L.Text, FileMode.Open))
+            if (m_bTheadIsOn)
+                return;
+            using (FileStream fs = new FileStream(FBFilePath_L.Text, FileMode.Open, FileAccess.Read))
             {
                 m_Len = fs.Length;
                 if (m_pBuf != null)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -63,6 +64,8 @@ namespace MA5042.Tests
         public void FrontPanelUploadGoesOverTheOpenPort()
         {
             string path = TempFile("panel.bin", Image);
+            // Another program holds the file open for reading.
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             using (MainDlg dlg = Connect())
             {
                 InFirmwareDialog(dlg, f =>
@@ -81,6 +84,7 @@ namespace MA5042.Tests
         {
             byte[] large = Enumerable.Range(0, 200000).Select(i => (byte)(i % 251)).ToArray();
             string path = TempFile("large.bin", large);
+            string other = TempFile("other.bin", Image);
             using (MainDlg dlg = Connect())
             {
                 Device.Firmware.Remove("front panel");
@@ -93,9 +97,12 @@ namespace MA5042.Tests
                     Assert.Equal("Front panel update aborted!", Status(f));
                     Assert.False(Device.Firmware.ContainsKey("front panel"));
 
-                    Click(f, "FB_Start");
+                    // The Ethernet group's Start while the upload runs leaves the upload as it was.
+                    Click(f, "NetLoadfile");
+                    Call(Get<Button>(f, "FB_Start"), "OnClick", EventArgs.Empty);
+                    Click(f, "button2");
                     Assert.Equal("Front panel update complete!", Status(f));
-                }, path);
+                }, path, other);
                 Assert.Equal(large, Device.Firmware["front panel"]);
             }
         }
