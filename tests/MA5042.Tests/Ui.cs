@@ -179,6 +179,9 @@ namespace MA5042.Tests
                         {
                             Get<Button>(dialog, "cancelButton").PerformClick();
                         }
+                        // This showing ends as soon as the tick returns; the same form comes back at
+                        // the dialog's next ShowDialog, maybe before another tick.
+                        seen.Remove(form);
                     }
                     else if (answer is Action<Form>)
                     {
