@@ -491,7 +491,7 @@ System.ComponentModel.IContainer components;
         int i;
         
         byte[] cmd={0x7A,0xC1,0x5F,0x08,0x02,0x0D,0x02,0x01,0x01,0x01,0x00};
-        byte[] BreadCrumb=new byte[4];
+        byte[] Reply=new byte[4];
 
         DefaultSubmit.BackColor=Color.Red;
         DefaultSubmit.ForeColor=Color.White;
@@ -537,23 +537,23 @@ System.ComponentModel.IContainer components;
         Thread.Sleep(100);
 
         // The network read puts its one byte at index 3 so both transports leave the status byte
-        // in BreadCrumb[3].
+        // in Reply[3].
         if (FormParent.Net_RS232)
-            i = ReadData(BreadCrumb, 3, 1);
+            i = ReadData(Reply, 3, 1);
         else
-            i = RS232Read(BreadCrumb, 4);
+            i = RS232Read(Reply, 4);
         // A read that returns 0 (no data or an exception) is retried once after 500 ms.
         if(i==0)
         {
             Thread.Sleep(500);
             if (FormParent.Net_RS232)
-                i = ReadData(BreadCrumb, 3, 1);
+                i = ReadData(Reply, 3, 1);
             else
-                i = RS232Read(BreadCrumb, 4);
+                i = RS232Read(Reply, 4);
         }
 
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Arrow;
-        if(BreadCrumb[3]!=0xAA)
+        if(Reply[3]!=0xAA)
             MessageBox.Show("Fail");
         else
             MessageBox.Show("Complete");
@@ -576,11 +576,9 @@ System.ComponentModel.IContainer components;
     /// </summary>
     int ReadData(byte[] recieve, int offset, int Length)
     {
-        int ReadLength=0;
         try
         {
-            ReadLength = myNetworkStream.Read(recieve, offset, Length);
-            return ReadLength;
+            return myNetworkStream.Read(recieve, offset, Length);
         }
         catch
         {
@@ -623,8 +621,7 @@ System.ComponentModel.IContainer components;
         {
             Array.Clear(buf,0,Len)
             ;
-            int rLen=serialPort1.Read(buf,0,Len);
-            return rLen;
+            return serialPort1.Read(buf,0,Len);
         }
         catch
         {
@@ -644,7 +641,7 @@ System.ComponentModel.IContainer components;
         int i;
         
         byte[] cmd={0x7A,0xC1,0x5F,0x08,0x02,0x0D,0x02,0x02,0x01,0x01,0x00};
-        byte[] BreadCrumb=new byte[4];
+        byte[] Reply=new byte[4];
 
         DisplaySubmit.BackColor=Color.Red;
         DisplaySubmit.ForeColor=Color.White;
@@ -680,19 +677,19 @@ System.ComponentModel.IContainer components;
 
         Thread.Sleep(100);
         if (FormParent.Net_RS232)
-            i = ReadData(BreadCrumb, 3, 1);
+            i = ReadData(Reply, 3, 1);
         else
-            i = RS232Read(BreadCrumb, 4);
+            i = RS232Read(Reply, 4);
         if (i == 0)
         {
             Thread.Sleep(500);
             if (FormParent.Net_RS232)
-                i = ReadData(BreadCrumb, 3, 1);
+                i = ReadData(Reply, 3, 1);
             else
-                i = RS232Read(BreadCrumb, 4);
+                i = RS232Read(Reply, 4);
         }         
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Arrow;
-        if(BreadCrumb[3]!=0xAA)
+        if(Reply[3]!=0xAA)
             MessageBox.Show("Fail");
         else
             MessageBox.Show("Complete");
@@ -734,14 +731,13 @@ System.ComponentModel.IContainer components;
                     return;
                 }
                 BinaryReader br = new BinaryReader(fs);
-                newEDID=new byte[256];
                 newEDID=br.ReadBytes(256);
                 fs.Close();
             }
             int Counter = 0;
             int j;
             byte[] cmd={0x7A, 0xC1, 0x5F, 0x07, 0x02, 0x0D, 0x02, 0x03, 0x01,0x00};
-            byte[] BreadCrumb = new byte[4];
+            byte[] Reply = new byte[4];
             byte index = (byte)FileSrcSel.SelectedIndex;
             index++;
             // One input needs 256 progress steps; all inputs needs 4*256 = 1024.
@@ -764,10 +760,10 @@ System.ComponentModel.IContainer components;
                     serialPort1.DiscardInBuffer();
                     serialPort1.Write(cmd, 0, 10);
                     Thread.Sleep(30);
-                    int num = this.RS232Read(BreadCrumb, 3);
+                    int ReadLength = this.RS232Read(Reply, 3);
                     // A complete three-byte reply with a first byte other than 3 is treated as a
                     // rejection.
-                    if (((num == 3) && (BreadCrumb[0] != 0x03)))
+                    if (((ReadLength == 3) && (Reply[0] != 0x03)))
                     {
                         MessageBox.Show("Fail!");
                         this.EDIDProgress.Value = 0;
@@ -783,7 +779,7 @@ System.ComponentModel.IContainer components;
                 int Misses = 0;
                 for (int i = 0; i < 0x100; i++)
                 {
-                    if (this.RS232Read(BreadCrumb, 1) != 1)
+                    if (this.RS232Read(Reply, 1) != 1)
                     {
                         if (++Misses == 10)
                         {
@@ -802,7 +798,7 @@ System.ComponentModel.IContainer components;
                         this.EDIDProgress.Value = ++Counter;
                     }
                 }
-                if ((this.RS232Read(BreadCrumb, 3) == 3) && (BreadCrumb[0] != 0x03))
+                if ((this.RS232Read(Reply, 3) == 3) && (Reply[0] != 0x03))
                 {
                     MessageBox.Show("Fail!");
                     this.EDIDProgress.Value = 0;
@@ -841,14 +837,14 @@ System.ComponentModel.IContainer components;
         sel++;
         EDIDProgress.Maximum=256;
         byte[] cmd={0x7A,0xC1,0x5F,0x06,0x02,0x0D,0x01,0x01,0x00};
-        byte[] BreadCrumb=new byte[4];
+        byte[] Reply=new byte[4];
         
         if(sel<9)
         {
             data=new byte[256];
             cmd[7]=(byte)sel;
             int i;
-            int ReadLength=0;
+            int ReadLength;
             int count;
             string str;
             // cmd[8] starts at 0, so it ends as the byte sum of fields 3..7.
@@ -866,8 +862,8 @@ System.ComponentModel.IContainer components;
                 serialPort1.DiscardInBuffer();
                 serialPort1.Write(cmd, 0, 9);
                 Thread.Sleep(20);
-                RS232Read(BreadCrumb, 3);
-                if(BreadCrumb[0]!=0x03)
+                RS232Read(Reply, 3);
+                if(Reply[0]!=0x03)
                 {
                     MessageBox.Show("Fail!");
                     ViewSubmit.BackColor=Color.Azure;
@@ -878,7 +874,6 @@ System.ComponentModel.IContainer components;
             if (this.FormParent.Net_RS232)
             {
             
-                ReadLength = 0;
                 count = 0;
                 // Keeps reading until all 256 bytes arrive; ReadData returns 0 on an error, a
                 // timeout or a closed connection, and then the view fails.
@@ -903,8 +898,8 @@ System.ComponentModel.IContainer components;
                 // the buffer first.
                 for (int j = 0; j < 256; j++)
                 {
-                    RS232Read(BreadCrumb,1);
-                    data[j] = BreadCrumb[0];
+                    RS232Read(Reply,1);
+                    data[j] = Reply[0];
                     EDIDProgress.Value=j+1;
                 }
             }
@@ -943,7 +938,6 @@ System.ComponentModel.IContainer components;
                     return;
                 }
                 BinaryReader br=new BinaryReader(fs);
-                data=new byte[256];
                 data=br.ReadBytes(256);
                 fs.Close();
             }
@@ -966,27 +960,27 @@ System.ComponentModel.IContainer components;
         int sum=0;
         int days=0;
         int temp=0;
-        string audioText="";
+        string result="";
         string videoText="";
         // The header must be 00 FF FF FF FF FF FF 00; any other byte ends parsing.
         if(p[i]!=0)
         {
-            audioText+="error EDID format";
-            return audioText;
+            result+="error EDID format";
+            return result;
         }
         i=1;
         for(;i<7;i++)
         {
             if(p[i]!=0xFF)
             {
-                audioText+="error edid format";
-                return audioText;
+                result+="error edid format";
+                return result;
             }
         }
         if(p[i]!=0)
         {
-            audioText+="error EDID format";
-            return audioText;
+            result+="error EDID format";
+            return result;
         }
         i++;
         days=0;
@@ -999,8 +993,8 @@ System.ComponentModel.IContainer components;
         }
         if(days==0)
         {
-            audioText+="EDID is empty!";
-            return audioText;
+            result+="EDID is empty!";
+            return result;
         }
         sum=0;
         i=0;
@@ -1011,8 +1005,8 @@ System.ComponentModel.IContainer components;
             sum+=p[i];
         if(((p[0x7F]+ sum%256)%256)!=0)
         {
-            audioText+="Note:  The EDID checksum returned by this device is incorrect.\r\n";
-            audioText+="Please review this data carefully before using.\r\n";
+            result+="Note:  The EDID checksum returned by this device is incorrect.\r\n";
+            result+="Please review this data carefully before using.\r\n";
         }
         else
         {
@@ -1026,8 +1020,8 @@ System.ComponentModel.IContainer components;
                     sum+=p[i];
                 if((p[0xFF]+ sum%256)%256!=0)
                 {
-                    audioText+="Note:  The EDID checksum returned by this device is incorrect.\r\n";
-                    audioText+="Please review this data carefully before using.\r\n";
+                    result+="Note:  The EDID checksum returned by this device is incorrect.\r\n";
+                    result+="Please review this data carefully before using.\r\n";
                 }
             }
         }
@@ -1038,16 +1032,16 @@ System.ComponentModel.IContainer components;
         // ======================
         // Manufacturer ID (Bytes 8 and 9)
         // -----------------------
-        audioText+="Manufacturer ID: ";
+        result+="Manufacturer ID: ";
         // Each letter is a 5-bit value plus 64, so 1 maps to 'A'; the three letters span bytes 8
         // and 9.
-        audioText+=(char)(((p[i]&0x7C)>>2)+64);
+        result+=(char)(((p[i]&0x7C)>>2)+64);
         i++;
         // Convert the 2-byte bitwise representation to a 3-character ASCII (Base 26) string
-        audioText+=(char)(((p[i-1]&0x03)<<3)+((p[i]&0xE0)>>5)+64);
-        audioText+=(char)((p[i]&0x1F)+64);
+        result+=(char)(((p[i-1]&0x03)<<3)+((p[i]&0xE0)>>5)+64);
+        result+=(char)((p[i]&0x1F)+64);
         i++;
-        audioText+="\r\n";
+        result+="\r\n";
 
         // Skips the two product-code bytes; the next four bytes are read and then discarded.
         i+=2;
@@ -1129,34 +1123,34 @@ System.ComponentModel.IContainer components;
         // Four descriptors: 0x36 + 4*18 = 0x7E, leaving i at byte 126.
         for(;days<5;days++)
         {
-            i= this.descriptorBlockPaser(p,ref audioText,i);
+            i= this.descriptorBlockPaser(p,ref result,i);
         }
         
         // Byte 126 must be 1 (one extension); i+=2 then lands on the extension tag at 0x80, which
         // must be 2.
         if(p[i]!=0x01)
-            return audioText;
+            return result;
         i+=2;
         if(p[i]!=0x02)
-            return audioText;
+            return result;
         i+=2;
         // days is the offset within the extension where detailed descriptors begin; CEA data
         // blocks occupy the bytes before it after the four-byte header.
         days=p[i++];
         i++;
         if((days==0)||(days==0xFF))
-            return audioText;
+            return result;
         // An offset of 4 means no data blocks. Offsets of 0x7C or more are not walked as data
         // blocks, but descriptors are still read from that point.
         if((days > 4)&&(days<0x7c))
-            i=this.ceaBlockPaser(p,ref audioText,i,days-4);
+            i=this.ceaBlockPaser(p,ref result,i,days-4);
         // Reads descriptors while a whole 18-byte one still fits below 0x100.
         while((i+18)<0x100)
-            i=this.descriptorBlockPaser(p,ref audioText,i);
-        audioText+="\r\n";
-        audioText+=videoText;
-        audioText+="\r\n";
-        return audioText;
+            i=this.descriptorBlockPaser(p,ref result,i);
+        result+="\r\n";
+        result+=videoText;
+        result+="\r\n";
+        return result;
 
     }
 
