@@ -489,12 +489,12 @@ namespace MA5042
 			Rectangle IntSelRect = new Rectangle();
             Byte i ;
 			int X,Y;
-			int DH = int.Parse(SplitHSel.Text);
+			int SelectArea = int.Parse(SplitHSel.Text);
 
-            int DHH = int.Parse(SplitH.Text);
-            int DVV = int.Parse(SplitV.Text);
-			int Widths = ResolutionH / DHH;
-			int Heights = ResolutionV / DVV;
+            int DH = int.Parse(SplitH.Text);
+            int DV = int.Parse(SplitV.Text);
+			int Widths = ResolutionH / DH;
+			int Heights = ResolutionV / DV;
 
 			int MaskLL,MaskRR,MaskTT,MaskBB;
 
@@ -502,15 +502,15 @@ namespace MA5042
             i = (byte) 0;
 			Global.TV_Num = 0;
 
-			Global.VWSelectNum = DH;
-			Global.VWANAreaNum = DHH * DVV;
+			Global.VWSelectNum = SelectArea;
+			Global.VWANAreaNum = DH * DV;
 
 
 
 			// Areas are numbered row by row from 1. With DH = 2 and a 320x180 preview, area 3
 			// gives X = 0 and Y = 90.
-			X = ((DH - 1) % DHH) * Widths;
-			Y = ((DH - 1) / DHH) * Heights;
+			X = ((SelectArea - 1) % DH) * Widths;
+			Y = ((SelectArea - 1) / DH) * Heights;
 
 			IntSelRect.X = X;
 			IntSelRect.Width = Widths;
@@ -561,9 +561,9 @@ namespace MA5042
 			SelectAreaVS.Text = MaskTT.ToString();
 			SelectAreaV.Text = (MaskBB - MaskTT).ToString();
 
-			VWsetting[i].DH = DHH;
-			VWsetting[i].DV = DVV;
-			VWsetting[i].SelectArea = DH;
+			VWsetting[i].DH = DH;
+			VWsetting[i].DV = DV;
+			VWsetting[i].SelectArea = SelectArea;
 			VWsetting[i].MaskL = int.Parse(MaskLeft.Text);
 			VWsetting[i].MaskR = int.Parse(MaskRight.Text);
 			VWsetting[i].MaskT = int.Parse(MaskUpper.Text);
@@ -673,7 +673,7 @@ namespace MA5042
 			{0x7A,0xC1,0x5F, 0X10,0X02,0X00,0X01,0X01,0X01,0X01,0X01,0XF4,0X01,0XF4,0X01,0XF4,0x01,0XF4,0X00    }; 
 
 
-		Byte[] SendByte = new Byte[20];
+		Byte[] ReceivedData = new Byte[20];
 		Rectangle SelectRect;
 		SelectRect = new Rectangle();
 
@@ -799,18 +799,18 @@ namespace MA5042
 				// second and tries once more.
 				Thread.Sleep(1000);
 
-				RecievedCount = ReadData(SendByte,0,1);
+				RecievedCount = ReadData(ReceivedData,0,1);
 				if (RecievedCount != 1)         //Pass or not
 				{
 					Thread.Sleep(1000);
-					RecievedCount = ReadData(SendByte,0,1);
+					RecievedCount = ReadData(ReceivedData,0,1);
 				}
 
                 
 
 				// Over the network the device acknowledges with 0xAA. Over serial it acknowledges
 				// with 3.
-				if( SendByte[0] == 0xaa)
+				if( ReceivedData[0] == 0xaa)
 				{
 					// The stored area and the preview are updated only after the device
 					// acknowledges, so a failed send leaves the old layout shown.
@@ -852,19 +852,19 @@ namespace MA5042
 
 					// A single acknowledge byte is expected. Its value is checked below whether or
 					// not the retry read anything.
-					RecievedCount = Global.RS232Read(serialPort1,SendByte, 1);     //只讀一個byte 就好
+					RecievedCount = Global.RS232Read(serialPort1,ReceivedData, 1);     //只讀一個byte 就好
 				
 				if(RecievedCount != 1)         //Pass or not
 				{
 					Thread.Sleep(500);
-					Global.RS232Read(serialPort1,SendByte, 1);
+					Global.RS232Read(serialPort1,ReceivedData, 1);
 				}
 				
 				Cursor.Current = Cursors.Arrow;
 
-				// SendByte starts as zeros, so if nothing was read the check fails and nothing is
+				// ReceivedData starts as zeros, so if nothing was read the check fails and nothing is
 				// updated.
-				if(SendByte[0] == 3)
+				if(ReceivedData[0] == 3)
 				{
 					VWsetting[TVNum].HS = MaskLL;
 					VWsetting[TVNum].VS = MaskTT;
@@ -916,7 +916,7 @@ namespace MA5042
 		Byte[] s1User = new Byte[]
 			{0x7A,0xC1,0x5F, 0X10,0X02,0X00,0X01,0X01,0X01,0X01,0X01,0XF4,0X01,0XF4,0X01,0XF4,0x01,0XF4,0X00    };
 
-		Byte[] SendByte = new Byte[20];
+		Byte[] ReceivedData = new Byte[20];
 		Rectangle SelectRect;
 		SelectRect = new Rectangle();
 
@@ -1027,14 +1027,14 @@ namespace MA5042
 			{
 				WriteData(s1User,19);
 				Thread.Sleep(1000);
-				RecievedCount = ReadData(SendByte,0,1);
+				RecievedCount = ReadData(ReceivedData,0,1);
 				if (RecievedCount != 1)         //Pass or not
 				{
 					Thread.Sleep(1000);
-					RecievedCount = ReadData(SendByte,0,1);
+					RecievedCount = ReadData(ReceivedData,0,1);
 				}
 
-				if( SendByte[0] == 0xaa)
+				if( ReceivedData[0] == 0xaa)
 				{
 					SelectAreaHS.Text = MaskLL.ToString();
 					SelectAreaH.Text = (MaskRR - MaskLL).ToString() ;
@@ -1088,16 +1088,16 @@ namespace MA5042
 
 				Thread.Sleep(1000);
 
-				RecievedCount = Global.RS232Read(serialPort1,SendByte, 1);     //只讀一個byte 就好
+				RecievedCount = Global.RS232Read(serialPort1,ReceivedData, 1);     //只讀一個byte 就好
 				if(RecievedCount != 1)         //Pass or not
 				{
 					Thread.Sleep(500);
-					Global.RS232Read(serialPort1,SendByte, 1);
+					Global.RS232Read(serialPort1,ReceivedData, 1);
 				}
 				
 				Cursor.Current = Cursors.Arrow;
 
-				if(SendByte[0] == 3)
+				if(ReceivedData[0] == 3)
 				{
 					
 					SelectAreaHS.Text = MaskLL.ToString();
@@ -1249,10 +1249,10 @@ namespace MA5042
 				case 0:
 
 					Graphics g1 = e.Graphics;
-					Pen SmurfBlue = new Pen(Color.Blue);
+					Pen Blue = new Pen(Color.Blue);
 					Pen White = new Pen(Color.White);
 
-					SmurfBlue.Width = 5;
+					Blue.Width = 5;
 
 
 					White.Width = 1;
@@ -1260,14 +1260,14 @@ namespace MA5042
 
 
 					SolidBrush S1 = new SolidBrush(Color.Blue);
-					g1.DrawRectangle(SmurfBlue, Rect);
+					g1.DrawRectangle(Blue, Rect);
 
 					g1.DrawRectangle(White,AutoFitRect);
 
 
 					g1.DrawString("1", NumberFont, S1, new PointF(0, 0));
 
-					SmurfBlue.Dispose();
+					Blue.Dispose();
 					White.Dispose(); 
 					S1.Dispose();
 					break;
@@ -1497,21 +1497,21 @@ namespace MA5042
 				case 1:
 
 					Graphics g1 = e.Graphics;
-					Pen SmurfBlue = new Pen(Color.Blue);
+					Pen Blue = new Pen(Color.Blue);
 					Pen White = new Pen(Color.White);
 
-					SmurfBlue.Width = 5;
+					Blue.Width = 5;
 
 					White.Width = 1;
 
 					SolidBrush S1 = new SolidBrush(Color.Blue);
-					g1.DrawRectangle(SmurfBlue, Rect);
+					g1.DrawRectangle(Blue, Rect);
 
 					g1.DrawRectangle(White,AutoFitRect);
 
 					g1.DrawString("2", NumberFont, S1, new PointF(0, 0));
 
-					SmurfBlue.Dispose();
+					Blue.Dispose();
 					White.Dispose();
 					S1.Dispose();
 					
@@ -1541,23 +1541,23 @@ namespace MA5042
 				case 2:
 
 					Graphics g1 = e.Graphics;
-					Pen SmurfBlue =new Pen(Color.Blue);
+					Pen Blue =new Pen(Color.Blue);
 					Pen White =new Pen(Color.White);
 
-					SmurfBlue.Width = 5;
+					Blue.Width = 5;
 
 					White.Width = 1;
 
 
 					SolidBrush S1 = new SolidBrush(Color.Blue);
 
-					g1.DrawRectangle(SmurfBlue, Rect);
+					g1.DrawRectangle(Blue, Rect);
 
 					g1.DrawRectangle(White,AutoFitRect);
 
 					g1.DrawString("3", NumberFont, S1, new PointF(0, 0));
 
-					SmurfBlue.Dispose();
+					Blue.Dispose();
 					White.Dispose();
 					S1.Dispose();
 
@@ -1587,21 +1587,21 @@ namespace MA5042
 				case 3:
 
 					Graphics g1 = e.Graphics;
-					Pen SmurfBlue =new Pen(Color.Blue);
+					Pen Blue =new Pen(Color.Blue);
 					Pen White =new Pen(Color.White);
 
-					SmurfBlue.Width = 5;
+					Blue.Width = 5;
 
 					White.Width = 1;
 
 					SolidBrush S1 = new SolidBrush(Color.Blue);
-					g1.DrawRectangle(SmurfBlue, Rect);
+					g1.DrawRectangle(Blue, Rect);
 
 					g1.DrawRectangle(White,AutoFitRect);
 
 					g1.DrawString("4", NumberFont, S1, new PointF(0, 0));
 
-					SmurfBlue.Dispose();
+					Blue.Dispose();
 					White.Dispose(); 
 					S1.Dispose();
 
@@ -1644,7 +1644,7 @@ namespace MA5042
 			
 
 			Pen Pen1 = new Pen( PenColor);
-			SolidBrush TVNum = new SolidBrush(PenColor);
+			SolidBrush NumberBrush = new SolidBrush(PenColor);
 
 
 
@@ -1667,19 +1667,19 @@ namespace MA5042
 			switch(TVindex)
 			{
 				case 0:
-					g.DrawString((TVindex + 1).ToString(), NumberFont, TVNum, new PointF(VWShow[TVindex].Left,VWShow[TVindex].Top));
+					g.DrawString((TVindex + 1).ToString(), NumberFont, NumberBrush, new PointF(VWShow[TVindex].Left,VWShow[TVindex].Top));
 					break;
 				case 1:
 				
                     // The offsets of 35 and 45 pull the 30-point number back inside the right and
                     // bottom edges.
-                    g.DrawString((TVindex + 1).ToString(), NumberFont, TVNum, new PointF(VWShow[TVindex].Right - 35, VWShow[TVindex].Top));
+                    g.DrawString((TVindex + 1).ToString(), NumberFont, NumberBrush, new PointF(VWShow[TVindex].Right - 35, VWShow[TVindex].Top));
 					break;
 				case 2:
-					g.DrawString((TVindex + 1).ToString(), NumberFont, TVNum, new PointF(VWShow[TVindex].Left,VWShow[TVindex].Bottom - 45));
+					g.DrawString((TVindex + 1).ToString(), NumberFont, NumberBrush, new PointF(VWShow[TVindex].Left,VWShow[TVindex].Bottom - 45));
 					break;
 				case 3:
-					g.DrawString((TVindex + 1).ToString(), NumberFont, TVNum, new PointF(VWShow[TVindex].Right - 35, VWShow[TVindex].Bottom-45));
+					g.DrawString((TVindex + 1).ToString(), NumberFont, NumberBrush, new PointF(VWShow[TVindex].Right - 35, VWShow[TVindex].Bottom-45));
 					break;
 
 
@@ -1688,7 +1688,7 @@ namespace MA5042
 
 			Pen1.Dispose();
 
-			TVNum.Dispose();
+			NumberBrush.Dispose();
 
 
 
@@ -1880,22 +1880,22 @@ namespace MA5042
 			Rectangle SelectRect;
 			SelectRect = new Rectangle();
 
-			Byte TVKick = Global.TV_Num;
+			Byte TV_Num = Global.TV_Num;
 
 
 
             // Byte 7 is the output index and byte 8 the checksum. These short read commands use
             // 0x17, 0x12 and 0x13 plus the index as their checksums.
-            s1ReadVW[7] =(byte) TVKick;
-            s1ReadVW[8] = (byte)(0x17 + TVKick);
+            s1ReadVW[7] =(byte) TV_Num;
+            s1ReadVW[8] = (byte)(0x17 + TV_Num);
 
 			// The input query is indexed by the input routed to this output, counted from 0, so
 			// OutputInfo must be current first.
-			s1ReadIP[6] =  (byte)(Global.OutputInfo[TVKick]-1);
+			s1ReadIP[6] =  (byte)(Global.OutputInfo[TV_Num]-1);
 			s1ReadIP[7] = (byte)(0x12 + s1ReadIP[6]);
 
-            s1ReadRS[6] = (byte) TVKick;
-            s1ReadRS[7] = (byte)(0x13 + TVKick);
+            s1ReadRS[6] = (byte) TV_Num;
+            s1ReadRS[7] = (byte)(0x13 + TV_Num);
 
 			Cursor.Current = Cursors.WaitCursor;
 
@@ -1941,7 +1941,7 @@ namespace MA5042
 			}
 
 			// The resolution index is used unchanged as the OutputRS index.
-			VWsetting[TVKick].OutputResolution = CheckBuffer[0];
+			VWsetting[TV_Num].OutputResolution = CheckBuffer[0];
 			OutputRS.SelectedIndex = CheckBuffer[0];
 
 
@@ -2047,9 +2047,9 @@ namespace MA5042
 
 			SplitHSel.Text = CheckBuffer[3].ToString();
 
-			VWsetting[TVKick].SelectArea = CheckBuffer[3];
-			VWsetting[TVKick].DH = CheckBuffer[4];
-			VWsetting[TVKick].DV = CheckBuffer[5];
+			VWsetting[TV_Num].SelectArea = CheckBuffer[3];
+			VWsetting[TV_Num].DH = CheckBuffer[4];
+			VWsetting[TV_Num].DV = CheckBuffer[5];
 
 
 
@@ -2058,7 +2058,7 @@ namespace MA5042
 			// Undoes the 500 offset used when sending: 490 read back gives MaskL 10, and 510 on
 			// the right gives MaskR 10.
 			InputResolution = (Int16) (500 - InputResolution);
-			VWsetting[TVKick].MaskL = InputResolution;
+			VWsetting[TV_Num].MaskL = InputResolution;
 
 
 
@@ -2066,13 +2066,13 @@ namespace MA5042
 			InputResolution = (Int16) (CheckBuffer[8] << 8);
 			InputResolution += (Int16) CheckBuffer[9];
 			InputResolution = (Int16) (InputResolution - 500);
-			VWsetting[TVKick].MaskR = InputResolution;
+			VWsetting[TV_Num].MaskR = InputResolution;
 
 
 			InputResolution = (Int16) (CheckBuffer[10] << 8);
 			InputResolution += (Int16) CheckBuffer[11];
 			InputResolution = (Int16) (500 - InputResolution);
-			VWsetting[TVKick].MaskT = InputResolution;
+			VWsetting[TV_Num].MaskT = InputResolution;
 
 
 
@@ -2081,7 +2081,7 @@ namespace MA5042
 			InputResolution = (Int16) (CheckBuffer[12] << 8);
 			InputResolution += (Int16) CheckBuffer[13];
 			InputResolution = (Int16) (InputResolution - 500);
-			VWsetting[TVKick].MaskB = InputResolution;
+			VWsetting[TV_Num].MaskB = InputResolution;
 
 		
 
@@ -2093,12 +2093,12 @@ namespace MA5042
 
 			 
 
-			WidthReSize = (ResolutionH / VWsetting[TVKick].DH);
-			HeightReSize = (ResolutionV / VWsetting[TVKick].DV);
+			WidthReSize = (ResolutionH / VWsetting[TV_Num].DH);
+			HeightReSize = (ResolutionV / VWsetting[TV_Num].DV);
 
 
-			Xpos = ((VWsetting[TVKick].SelectArea - 1) % VWsetting[TVKick].DH) * WidthReSize;
-			Ypos = ((VWsetting[TVKick].SelectArea - 1) / VWsetting[TVKick].DH) * HeightReSize;
+			Xpos = ((VWsetting[TV_Num].SelectArea - 1) % VWsetting[TV_Num].DH) * WidthReSize;
+			Ypos = ((VWsetting[TV_Num].SelectArea - 1) / VWsetting[TV_Num].DH) * HeightReSize;
 
 		    
 
@@ -2110,35 +2110,35 @@ namespace MA5042
 
 
 			//memory and panel
-			VWsetting[TVKick].HS = (int)(Xpos * RatioH) - VWsetting[TVKick].MaskL;
-			int WEnd =(int)( SelectRect.Right  * RatioH) + VWsetting[TVKick].MaskR;
+			VWsetting[TV_Num].HS = (int)(Xpos * RatioH) - VWsetting[TV_Num].MaskL;
+			int WEnd =(int)( SelectRect.Right  * RatioH) + VWsetting[TV_Num].MaskR;
 
 
-			VWsetting[TVKick].VS = (int)(Ypos * RatioV) - VWsetting[TVKick].MaskT;
-			int HEnd = (int)(SelectRect.Bottom  * RatioV) + VWsetting[TVKick].MaskB;
+			VWsetting[TV_Num].VS = (int)(Ypos * RatioV) - VWsetting[TV_Num].MaskT;
+			int HEnd = (int)(SelectRect.Bottom  * RatioV) + VWsetting[TV_Num].MaskB;
 
 
-			VWsetting[TVKick].Width = (WEnd - VWsetting[TVKick].HS);
-			VWsetting[TVKick].Height = (HEnd - VWsetting[TVKick].VS);
+			VWsetting[TV_Num].Width = (WEnd - VWsetting[TV_Num].HS);
+			VWsetting[TV_Num].Height = (HEnd - VWsetting[TV_Num].VS);
 
             //顯示 目前的狀態
-			SelectAreaHS.Text =  VWsetting[TVKick].HS.ToString();
-			SelectAreaH.Text  = (WEnd - VWsetting[TVKick].HS).ToString();
+			SelectAreaHS.Text =  VWsetting[TV_Num].HS.ToString();
+			SelectAreaH.Text  = (WEnd - VWsetting[TV_Num].HS).ToString();
 
-			SelectAreaVS.Text =  VWsetting[TVKick].VS.ToString();
-			SelectAreaV.Text =(HEnd - (VWsetting[TVKick].VS)).ToString();
-
-
-
-			VWShow[TVKick].X = (int)(VWsetting[TVKick].HS / RatioH);
-			VWShow[TVKick].Width =(int) (( WEnd - VWsetting[TVKick].HS)/RatioH);
+			SelectAreaVS.Text =  VWsetting[TV_Num].VS.ToString();
+			SelectAreaV.Text =(HEnd - (VWsetting[TV_Num].VS)).ToString();
 
 
-			VWShow[TVKick].Y =(int)( VWsetting[TVKick].VS / RatioV);
-			VWShow[TVKick].Height =(int) (( HEnd -VWsetting[TVKick].VS) / RatioV);
+
+			VWShow[TV_Num].X = (int)(VWsetting[TV_Num].HS / RatioH);
+			VWShow[TV_Num].Width =(int) (( WEnd - VWsetting[TV_Num].HS)/RatioH);
 
 
-			PreViewVW(TVKick);
+			VWShow[TV_Num].Y =(int)( VWsetting[TV_Num].VS / RatioV);
+			VWShow[TV_Num].Height =(int) (( HEnd -VWsetting[TV_Num].VS) / RatioV);
+
+
+			PreViewVW(TV_Num);
 
 
 
@@ -2779,11 +2779,11 @@ namespace MA5042
 		private void QuickRotate1_Click(object sender, EventArgs e)
 		{
 			#region Quick Rotate 1xN
-			Byte OutputNum;
+			Byte Angle;
 
 
 
-			OutputNum = (byte) RotateAngle.SelectedIndex;
+			Angle = (byte) RotateAngle.SelectedIndex;
 
 
 
@@ -2801,7 +2801,7 @@ namespace MA5042
 
 				// Index 1 is "-90", sent as mode 2 instead of 1, so the checksum rises by one,
 				// from 0x21 to 0x22.
-				if (OutputNum == 1)
+				if (Angle == 1)
 				{
 					s1Rotate1xN_3[6] = 0x02;
 					s1Rotate1xN_3[8] = 0x22;
@@ -2917,10 +2917,10 @@ namespace MA5042
 		private void QuickRotate2_Click(object sender, EventArgs e)
 		{
 			#region Quick Rotate 1xN
-			Byte OutputNum;
+			Byte Angle;
 
 
-			OutputNum = (byte) RotateAngle.SelectedIndex;
+			Angle = (byte) RotateAngle.SelectedIndex;
 
 
 
@@ -2937,7 +2937,7 @@ namespace MA5042
 				Byte[] s1Rotate1xN_3 = new Byte[] { 0x7A, 0xC1, 0x5F, 0x06, 0x02, 0x15, 0x01, 0x04, 0x22 };
 				Byte[] CheckBuffer = new Byte[4];
 
-				if (OutputNum == 1)
+				if (Angle == 1)
 				{
 					s1Rotate1xN_3[6] = 0x02;
 					s1Rotate1xN_3[8] = 0x23;
@@ -3322,9 +3322,9 @@ namespace MA5042
 			// bytes 3 to 7.
 			SendData[7] = (Byte)(SaveMappingSel.SelectedIndex);
 
-			for(int TheShit = 3;TheShit < 8;TheShit ++)
+			for(int LoopSum = 3;LoopSum < 8;LoopSum ++)
 			{
-				SendData[8] += SendData[TheShit];
+				SendData[8] += SendData[LoopSum];
 			}
 
 
@@ -3357,9 +3357,9 @@ namespace MA5042
 
 			SendData[7] = (Byte)(PresetMappingSel.SelectedIndex);
 
-			for(int TheShit = 3;TheShit < 8;TheShit ++)
+			for(int LoopSum = 3;LoopSum < 8;LoopSum ++)
 			{
-				SendData[8] += SendData[TheShit];
+				SendData[8] += SendData[LoopSum];
 			}
 
 
@@ -3959,7 +3959,7 @@ namespace MA5042
 				Byte[] s1User = new Byte[]
 					{0x7A,0xC1,0x5F, 0X10,0X02,0X00,0X01,0X01,0X01,0X01,0X01,0XF4,0X01,0XF4,0X01,0XF4,0x01,0XF4,0X00    };
 
-				Byte[] SendByte = new Byte[20];
+				Byte[] ReceivedData = new Byte[20];
 
 				Byte TV_Num = Global.TV_Num;
 
@@ -4131,16 +4131,16 @@ namespace MA5042
 				WriteData(s1User,19);
 				Thread.Sleep(1000);
 
-				RecievedCount = ReadData(SendByte,0,1);
+				RecievedCount = ReadData(ReceivedData,0,1);
 				if (RecievedCount != 1)         //Pass or not
 				{
 					Thread.Sleep(1000);
-					RecievedCount = ReadData(SendByte,0,1);
+					RecievedCount = ReadData(ReceivedData,0,1);
 				}
 				
                 
 
-				if( SendByte[0] == 0xaa)
+				if( ReceivedData[0] == 0xaa)
 				{
 
 					
@@ -4185,16 +4185,16 @@ namespace MA5042
 
 				Thread.Sleep(1000);
 
-				RecievedCount = Global.RS232Read(serialPort1,SendByte, 1);     //只讀一個byte 就好
+				RecievedCount = Global.RS232Read(serialPort1,ReceivedData, 1);     //只讀一個byte 就好
 				if(RecievedCount != 1)         //Pass or not
 				{
 					Thread.Sleep(500);
-					Global.RS232Read(serialPort1,SendByte, 1);
+					Global.RS232Read(serialPort1,ReceivedData, 1);
 				}
 				
 				Cursor.Current = Cursors.Arrow;
 
-				if(SendByte[0] == 3)
+				if(ReceivedData[0] == 3)
 				{
 
 					
