@@ -13,8 +13,7 @@ namespace MA5042
 
         private void SetIP_Click(object sender, EventArgs e)
         {
-            byte[] IP_Buf = new byte[4];
-            IP_Buf = IPAddress.GetAddressBytes();
+            byte[] IP_Buf = IPAddress.GetAddressBytes();
             // Copies into the owner's existing array rather than replacing it.
             Array.Copy(IP_Buf, FormParent.ConnectIP_B, 4);
             FormParent.ConnectIP = IP_Buf[0] + "." + IP_Buf[1] + "." + IP_Buf[2] + "." + IP_Buf[3];

@@ -558,8 +558,7 @@ namespace MA5042
                 // The buffer is cleared from index 0 for Len bytes, not from offset. With a
                 // nonzero offset, this wipes bytes before the read window.
                 Array.Clear(buf, 0, Len);
-                int recLen = m_Port.Read(buf, offset, Len);
-                return recLen;
+                return m_Port.Read(buf, offset, Len);
             }
             catch
             {
@@ -575,8 +574,7 @@ namespace MA5042
         {
             try
             {
-                int recLen = m_Port.Read(buf, offset, Len);
-                return recLen;
+                return m_Port.Read(buf, offset, Len);
             }
             catch
             {
@@ -662,7 +660,6 @@ namespace MA5042
                     m_pBuf = null;
                 }
                 BinaryReader read = new BinaryReader(fs);
-                m_pBuf = new byte[m_Len];
                 m_pBuf = read.ReadBytes((int)m_Len);
                 fs.Close();
             }
@@ -729,7 +726,6 @@ namespace MA5042
                     m_pBuf = null;
                 }
                 BinaryReader read = new BinaryReader(fs);
-                m_pBuf = new byte[m_Len];
                 m_pBuf = read.ReadBytes((int)m_Len);
                 fs.Close();
             }
@@ -795,7 +791,6 @@ namespace MA5042
                     m_pBuf = null;
                 }
                 BinaryReader read = new BinaryReader(fs);
-                m_pBuf = new byte[m_Len];
                 m_pBuf = read.ReadBytes((int)m_Len);
                 fs.Close();
             }

@@ -499,7 +499,7 @@ namespace MA5042
 			int MaskLL,MaskRR,MaskTT,MaskBB;
 
 
-            i = (byte) 0;
+            i = 0;
 			Global.TV_Num = 0;
 
 			Global.VWSelectNum = SelectArea;
@@ -713,7 +713,7 @@ namespace MA5042
 		SelectRect.Y = OriginalY;
 		SelectRect.Height = OneScreenY;
 
-		s1User[6] = (byte)(TVNum);
+		s1User[6] = TVNum;
 		s1User[7] = (byte)(SelectArea);
 
 
@@ -803,7 +803,7 @@ namespace MA5042
 				if (RecievedCount != 1)         //Pass or not
 				{
 					Thread.Sleep(1000);
-					RecievedCount = ReadData(ReceivedData,0,1);
+					ReadData(ReceivedData,0,1);
 				}
 
                 
@@ -1031,7 +1031,7 @@ namespace MA5042
 				if (RecievedCount != 1)         //Pass or not
 				{
 					Thread.Sleep(1000);
-					RecievedCount = ReadData(ReceivedData,0,1);
+					ReadData(ReceivedData,0,1);
 				}
 
 				if( ReceivedData[0] == 0xaa)
@@ -1165,8 +1165,8 @@ namespace MA5042
 		Byte[] s1SingleRouting = { 0x7A, 0xC1, 0x5F,0x07, 0x02, 0x06, 0x01, 0x01,0x01, 0x00 };	
 
 
-		s1SingleRouting[7] = (byte)(Outport);
-		s1SingleRouting[8] = (byte)(Select);
+		s1SingleRouting[7] = Outport;
+		s1SingleRouting[8] = Select;
 
 		// 10-byte command: the checksum in byte 9 is the low byte of the sum of bytes 3 to 8.
 		for(int LoopSum = 3; LoopSum < 9;LoopSum++)
@@ -1231,20 +1231,17 @@ namespace MA5042
 			// (DrawOn 0). The 2-pixel offset matches the border PreViewVW leaves around its
 			// 320x180 image.
 			Rectangle Rect = new Rectangle(0, 0, 320, 180);
-			Rectangle AutoFitRect = new Rectangle();
 
-			int TVKick = Global.DrawOn;
 
 
 			Rect.X += 2;
 			Rect.Y +=2;
 
-			AutoFitRect = Rect;
 
 
 
 
-			switch(TVKick)
+			switch(Global.DrawOn)
 			{
 				case 0:
 
@@ -1262,7 +1259,7 @@ namespace MA5042
 					SolidBrush S1 = new SolidBrush(Color.Blue);
 					g1.DrawRectangle(Blue, Rect);
 
-					g1.DrawRectangle(White,AutoFitRect);
+					g1.DrawRectangle(White,Rect);
 
 
 					g1.DrawString("1", NumberFont, S1, new PointF(0, 0));
@@ -1483,16 +1480,13 @@ namespace MA5042
 		private void VW2_Paint(object sender, PaintEventArgs e)
 		{
 			Rectangle Rect = new Rectangle(0, 0, 320, 180);
-			Rectangle AutoFitRect = new Rectangle();
 
 			Rect.X += 2;
 			Rect.Y +=2;
 
-			AutoFitRect = Rect;
 
-			int TVKick = Global.DrawOn;
 
-			switch(TVKick)
+			switch(Global.DrawOn)
 			{
 				case 1:
 
@@ -1507,7 +1501,7 @@ namespace MA5042
 					SolidBrush S1 = new SolidBrush(Color.Blue);
 					g1.DrawRectangle(Blue, Rect);
 
-					g1.DrawRectangle(White,AutoFitRect);
+					g1.DrawRectangle(White,Rect);
 
 					g1.DrawString("2", NumberFont, S1, new PointF(0, 0));
 
@@ -1525,18 +1519,15 @@ namespace MA5042
 		private void VW3_Paint(object sender, PaintEventArgs e)
 		{
 			Rectangle Rect = new Rectangle(0, 0, 320, 180);
-			Rectangle AutoFitRect = new Rectangle();
 
 			Rect.X += 2;
 			Rect.Y +=2;
 
-			AutoFitRect = Rect;
 
 
 
-			int TVKick = Global.DrawOn;
 
-			switch(TVKick)
+			switch(Global.DrawOn)
 			{
 				case 2:
 
@@ -1553,7 +1544,7 @@ namespace MA5042
 
 					g1.DrawRectangle(Blue, Rect);
 
-					g1.DrawRectangle(White,AutoFitRect);
+					g1.DrawRectangle(White,Rect);
 
 					g1.DrawString("3", NumberFont, S1, new PointF(0, 0));
 
@@ -1573,16 +1564,13 @@ namespace MA5042
 		private void VW4_Paint(object sender, PaintEventArgs e)
 		{
 			Rectangle Rect = new Rectangle(0, 0, 320, 180);
-			Rectangle AutoFitRect = new Rectangle();
 
 			Rect.X += 2;
 			Rect.Y +=2;
 
-			AutoFitRect = Rect;
 
-			int TVKick = Global.DrawOn;
 
-			switch(TVKick)
+			switch(Global.DrawOn)
 			{
 				case 3:
 
@@ -1597,7 +1585,7 @@ namespace MA5042
 					SolidBrush S1 = new SolidBrush(Color.Blue);
 					g1.DrawRectangle(Blue, Rect);
 
-					g1.DrawRectangle(White,AutoFitRect);
+					g1.DrawRectangle(White,Rect);
 
 					g1.DrawString("4", NumberFont, S1, new PointF(0, 0));
 
@@ -1621,7 +1609,7 @@ namespace MA5042
 
 
 
-			Rectangle DrawRect = new Rectangle();
+			Rectangle DrawRect;
 
 			Color PenColor;
 
@@ -1704,7 +1692,6 @@ namespace MA5042
 
 			Graphics g = e.Graphics;
 
-			SolidBrush V1 = new SolidBrush(Color.Red);
 
 			int TVNum = Global.TV_Num;
 
@@ -1753,7 +1740,6 @@ namespace MA5042
 			DrawSingleTV(g,DT3);
 			DrawSingleTV(g,DT4);
 
-			V1.Dispose();
 
 
 
@@ -1776,7 +1762,7 @@ namespace MA5042
 			
 			// The output index here starts at 0, unlike the routing command, which counts outputs
 			// from 1.
-			s1Resolution[7] = (Byte)(Global.TV_Num);
+			s1Resolution[7] = Global.TV_Num;
 			s1Resolution[8] = RSol;
 
 			for(int LoopSum = 3; LoopSum < 9;LoopSum++)
@@ -1886,7 +1872,7 @@ namespace MA5042
 
             // Byte 7 is the output index and byte 8 the checksum. These short read commands use
             // 0x17, 0x12 and 0x13 plus the index as their checksums.
-            s1ReadVW[7] =(byte) TV_Num;
+            s1ReadVW[7] = TV_Num;
             s1ReadVW[8] = (byte)(0x17 + TV_Num);
 
 			// The input query is indexed by the input routed to this output, counted from 0, so
@@ -1894,7 +1880,7 @@ namespace MA5042
 			s1ReadIP[6] =  (byte)(Global.OutputInfo[TV_Num]-1);
 			s1ReadIP[7] = (byte)(0x12 + s1ReadIP[6]);
 
-            s1ReadRS[6] = (byte) TV_Num;
+            s1ReadRS[6] = TV_Num;
             s1ReadRS[7] = (byte)(0x13 + TV_Num);
 
 			Cursor.Current = Cursors.WaitCursor;
@@ -1980,7 +1966,7 @@ namespace MA5042
 			// Width is big-endian in bytes 7 and 8, height in bytes 9 and 10. Values outside 1 to
 			// 1920 or 1 to 1200 count as no signal, and the previous real resolution is kept.
 			InputResolution = (Int16) (CheckBuffer[7] << 8);			//寬
-			InputResolution += (Int16) CheckBuffer[8];
+			InputResolution += CheckBuffer[8];
 			if(InputResolution >0 && InputResolution <= 1920)
 			{
 				RealResolutionH = InputResolution;
@@ -1993,7 +1979,7 @@ namespace MA5042
 
 
 			InputResolution = (Int16)(CheckBuffer[9] << 8);			//高
-			InputResolution += (Int16)CheckBuffer[10];
+			InputResolution += CheckBuffer[10];
 			if(InputResolution >0 && InputResolution <= 1200)
 			{
 				RealResolutionV = InputResolution;
@@ -2054,7 +2040,7 @@ namespace MA5042
 
 
 			InputResolution = (Int16) (CheckBuffer[6] << 8);
-			InputResolution += (Int16) CheckBuffer[7];
+			InputResolution += CheckBuffer[7];
 			// Undoes the 500 offset used when sending: 490 read back gives MaskL 10, and 510 on
 			// the right gives MaskR 10.
 			InputResolution = (Int16) (500 - InputResolution);
@@ -2064,13 +2050,13 @@ namespace MA5042
 
 
 			InputResolution = (Int16) (CheckBuffer[8] << 8);
-			InputResolution += (Int16) CheckBuffer[9];
+			InputResolution += CheckBuffer[9];
 			InputResolution = (Int16) (InputResolution - 500);
 			VWsetting[TV_Num].MaskR = InputResolution;
 
 
 			InputResolution = (Int16) (CheckBuffer[10] << 8);
-			InputResolution += (Int16) CheckBuffer[11];
+			InputResolution += CheckBuffer[11];
 			InputResolution = (Int16) (500 - InputResolution);
 			VWsetting[TV_Num].MaskT = InputResolution;
 
@@ -2079,7 +2065,7 @@ namespace MA5042
 
 
 			InputResolution = (Int16) (CheckBuffer[12] << 8);
-			InputResolution += (Int16) CheckBuffer[13];
+			InputResolution += CheckBuffer[13];
 			InputResolution = (Int16) (InputResolution - 500);
 			VWsetting[TV_Num].MaskB = InputResolution;
 
@@ -2669,14 +2655,9 @@ namespace MA5042
 		/// </summary>
 		private int ReadData(byte[] recieve,int offset, int Length)
 		{
-			int ReturnNum = 0;
 			try
 			{
-				ReturnNum = myNetworkStream.Read(recieve, offset, Length);
-
-
-
-				return ReturnNum;
+				return myNetworkStream.Read(recieve, offset, Length);
 				}
 			catch
 			{
@@ -4135,7 +4116,7 @@ namespace MA5042
 				if (RecievedCount != 1)         //Pass or not
 				{
 					Thread.Sleep(1000);
-					RecievedCount = ReadData(ReceivedData,0,1);
+					ReadData(ReceivedData,0,1);
 				}
 				
                 
@@ -4510,7 +4491,7 @@ namespace MA5042
             // A cancelled dialog leaves FileName empty, so nothing is written.
             if (VW_para_save.FileName != "")
             {
-                System.IO.StreamWriter SaveFile = new System.IO.StreamWriter((System.IO.Stream)(VW_para_save.OpenFile()));
+                System.IO.StreamWriter SaveFile = new System.IO.StreamWriter(VW_para_save.OpenFile());
                 for (int i = 0; i < 4; i++)
                 {
 
@@ -4681,8 +4662,8 @@ namespace MA5042
 			if(Global.DeviceOn)
 			{
 
-				String MachineID = "";
-				String FirmwareVer = "";
+				String MachineID;
+				String FirmwareVer;
 
 
 				Byte[] CheckBoardID = new Byte[]{ 0x7A, 0xC1, 0x5F, 0x04, 0x02, 0x10, 0x16};
