@@ -722,10 +722,9 @@ namespace MA5042
 		s1User[9] = (byte)(DV);
 	
 
-		// Uses 320 and 180 directly instead of ResolutionH and ResolutionV; both give the same
-		// ratio, with its fraction.
-		RatioH = ((float)RealResolutionH / 320);
-		RatioV = ((float)RealResolutionV / 180); 
+		// Divided as floats, so the ratio keeps its fraction.
+		RatioH = ((float)RealResolutionH / ResolutionH);
+		RatioV = ((float)RealResolutionV / ResolutionV); 
 
 		// Any edge out of range aborts before anything is sent. VWsetting keeps the mask values it
 		// already had.
