@@ -663,18 +663,15 @@ namespace MA5042
                 m_pBuf = read.ReadBytes((int)m_Len);
                 fs.Close();
             }
-            // Only one worker is started while m_bTheadIsOn is set.
-            if (!m_bTheadIsOn)
-            {
-                m_bTheadIsOn = true;
-                // m_bStop is cleared before the thread starts, so an abort from an earlier run
-                // does not end the new one at once.
-                m_bStop = false;
-                FirmwareFunc m_firmwareFunc = new FirmwareFunc();
-                m_firmwareFunc.p = this;
-                Thread thead = new Thread(new ThreadStart(m_firmwareFunc.Excute));
-                thead.Start();
-            }
+            // m_bTheadIsOn stays set until the worker ends, so the early return above allows one at a time.
+            m_bTheadIsOn = true;
+            // m_bStop is cleared before the thread starts, so an abort from an earlier run
+            // does not end the new one at once.
+            m_bStop = false;
+            FirmwareFunc m_firmwareFunc = new FirmwareFunc();
+            m_firmwareFunc.p = this;
+            Thread thead = new Thread(new ThreadStart(m_firmwareFunc.Excute));
+            thead.Start();
         }
 
         private void MB_Abort_Click(object sender, EventArgs e)
@@ -729,15 +726,12 @@ namespace MA5042
                 m_pBuf = read.ReadBytes((int)m_Len);
                 fs.Close();
             }
-            if (!m_bTheadIsOn)
-            {
-                m_bTheadIsOn = true;
-                m_bStop = false;
-                FirmwareFunc m_firmwareFunc = new FirmwareFunc();
-                m_firmwareFunc.p = this;
-                Thread thead = new Thread(new ThreadStart(m_firmwareFunc.ExcuteEthernet));
-                thead.Start();
-            }
+            m_bTheadIsOn = true;
+            m_bStop = false;
+            FirmwareFunc m_firmwareFunc = new FirmwareFunc();
+            m_firmwareFunc.p = this;
+            Thread thead = new Thread(new ThreadStart(m_firmwareFunc.ExcuteEthernet));
+            thead.Start();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -794,15 +788,12 @@ namespace MA5042
                 m_pBuf = read.ReadBytes((int)m_Len);
                 fs.Close();
             }
-            if (!m_bTheadIsOn)
-            {
-                m_bTheadIsOn = true;
-                m_bStop = false;
-                FirmwareFunc m_firmwareFunc = new FirmwareFunc();
-                m_firmwareFunc.p = this;
-                Thread thead = new Thread(new ThreadStart(m_firmwareFunc.ExcuteFrontPanel));
-                thead.Start();
-            }
+            m_bTheadIsOn = true;
+            m_bStop = false;
+            FirmwareFunc m_firmwareFunc = new FirmwareFunc();
+            m_firmwareFunc.p = this;
+            Thread thead = new Thread(new ThreadStart(m_firmwareFunc.ExcuteFrontPanel));
+            thead.Start();
         }
 
       
